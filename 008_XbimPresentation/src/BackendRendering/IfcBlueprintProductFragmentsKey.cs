@@ -1,0 +1,27 @@
+using Xbim.Common;
+
+namespace Xbim.Presentation.BackendRendering
+{
+    /// <summary>
+    /// State key for blueprint fragment commands. It holds the material, transform and pipeline
+    /// resources, plus the entity the fragment belongs to.
+    /// </summary>
+    public struct IfcBlueprintProductFragmentsKey
+    {
+        public bool CutByHeight;
+        //Mateial
+        public float MaterialShininess;
+        public SharpDX.Color4 MaterialReflect;
+        public SharpDX.Color4 MaterialSpecular;
+        public SharpDX.Color4 MaterialEmissive;
+        public SharpDX.Color4 MaterialAmbient;
+        public SharpDX.Color4 MaterialDiffuse;
+        //Model Transform
+        public SharpDX.Matrix ModelMatrix;
+        //Renderer Resources
+        public SharpDX.Direct3D11.InputLayout InputLayout;
+        public SharpDX.Direct3D11.RasterizerState RasterizerState;
+        public SharpDX.Direct3D.PrimitiveTopology PrimitiveTopology;
+        public IPersistEntity IfcEntity;
+    }
+}

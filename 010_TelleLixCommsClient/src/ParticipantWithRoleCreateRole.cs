@@ -1,0 +1,34 @@
+using System = global::System;
+
+namespace TelleLix.Comms.Client
+
+{
+    /// <summary>
+    /// Role the participant can assume [Reader, Contributor, Owner]
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.27.0 (Newtonsoft.Json v9.0.0.0)")]
+    public enum ParticipantWithRoleCreateRole
+    {
+        [System.Runtime.Serialization.EnumMember(Value = @"Reader")]
+        Reader = 0,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Contributor")]
+        Contributor = 1,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Owner")]
+        Owner = 2,
+    }
+
+}
+
+#pragma warning restore  108
+#pragma warning restore  114
+#pragma warning restore  472
+#pragma warning restore  612
+#pragma warning restore 1573
+#pragma warning restore 1591
+#pragma warning restore 8073
+#pragma warning restore 3016
+#pragma warning restore 8603
+#pragma warning restore 8604
+#pragma warning restore 8625
