@@ -1,8 +1,7 @@
-using System = global::System;
-
 namespace TelleLix.Comms.Client
 
 {
+    using System = global::System;
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.27.0 (Newtonsoft.Json v9.0.0.0)")]
     public enum MessageState
     {

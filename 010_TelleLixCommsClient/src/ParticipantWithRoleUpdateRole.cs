@@ -1,8 +1,7 @@
-using System = global::System;
-
 namespace TelleLix.Comms.Client
 
 {
+    using System = global::System;
     /// <summary>
     /// Role the participant can assume [Reader, Contributor, Owner]
     /// </summary>

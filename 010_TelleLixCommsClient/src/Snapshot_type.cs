@@ -1,8 +1,7 @@
-using System = global::System;
-
 namespace TelleLix.Comms.Client
 
 {
+    using System = global::System;
     /// <summary>
     /// jpg or png
     /// </summary>

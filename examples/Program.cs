@@ -1,0 +1,48 @@
+// One console program for all examples; the first argument picks the example.
+using System;
+using System.Collections.Generic;
+using Flex.Desktop.Addin.Utilities;
+using Nanosoft.Common.ValueObjects.Common;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Primitives;
+using TelleLix.Client;
+using TelleLix.Comms.Client;
+using Xbim.Ifc4.GeometryResource;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        switch (args.Length > 0 ? args[0] : "")
+        {
+            case "mesh":
+                var mesh = new Mesh(new List<Position3D> { new(), new(), new() }, new List<int> { 0, 1, 2 });
+                Console.WriteLine($"Mesh with {mesh.Vertices.Count} vertices and {mesh.Indices.Count} indices");
+                try { new Mesh(null, mesh.Indices); }
+                catch (ArgumentNullException e) { Console.WriteLine($"Rejected: {e.ParamName} is null"); }
+                return 0;
+            case "exception":
+                try { throw new FlexRevitException("Plug-in failed", new InvalidOperationException("no document open")); }
+                catch (FlexRevitException e) { Console.WriteLine($"{e.Message}; cause: {e.InnerException.Message}"); }
+                return 0;
+            case "propertyinfo":
+                PropertyInfo info = args.Length > 1 ? int.Parse(args[1]) : 7;
+                Console.WriteLine($"PropertyInfo.Value = {info.Value}");
+                return 0;
+            case "role":
+                var role = JsonConvert.DeserializeObject<Role>(args.Length > 1 ? args[1]
+                    : "{\"RoleName\":\"Editors\",\"RoleLevel\":\"Asset\",\"PermissionSet\":[\"See\",\"Edit\"]}");
+                Console.WriteLine($"{role.RoleName}: level {role.RoleLevel}, {role.PermissionSet?.Count ?? 0} permissions");
+                Console.WriteLine(JsonConvert.SerializeObject(role));
+                return 0;
+            case "comms":
+                var bitmap = JsonConvert.DeserializeObject<Bitmap_type>(args.Length > 1 ? $"\"{args[1]}\"" : "\"png\"", new StringEnumConverter());
+                Console.WriteLine($"{bitmap} is written as {JsonConvert.SerializeObject(bitmap, new StringEnumConverter())}");
+                return 0;
+            default:
+                Console.Error.WriteLine("usage: examples mesh | exception | propertyinfo [N] | role [JSON] | comms [jpg|png]");
+                return 2;
+        }
+    }
+}
