@@ -405,11 +405,6 @@ internal partial class Module1
         return System.Math.Abs(Value);
     }
 
-    internal static double RealLast()
-    {
-        return double.MaxValue;
-    }
-
     internal static double Min(double Val1, double Val2)
     {
         return Val1 <= Val2 ? Val1 : Val2;

@@ -1,0 +1,591 @@
+// Stand-in for the geometry engine's native side, not the engine: the OpenCASCADE, STL, CRT and
+// C++/CLI support types that 003_Geometry and 005_part use only through pointers or as tags.
+// They are opaque and empty; nothing here computes geometry.
+
+internal struct Adaptor2d_Curve2d { }
+internal struct Adaptor3d_Curve { }
+internal struct Adaptor3d_Surface { }
+internal enum BOPAlgo_Operation { }
+internal struct BOPAlgo_Options { }
+internal struct BRepAdaptor_CompCurve { }
+internal struct BRepAdaptor_Curve { }
+internal struct BRepAdaptor_HSurface { }
+internal struct BRepAdaptor_Surface { }
+internal struct BRepAlgoAPI_Common { }
+internal struct BRepAlgoAPI_Cut { }
+internal struct BRepAlgoAPI_Fuse { }
+internal struct BRepAlgoAPI_Section { }
+internal struct BRepAlgo_FaceRestrictor { }
+internal struct BRepBuilderAPI_Command { }
+internal struct BRepBuilderAPI_Copy { }
+internal enum BRepBuilderAPI_EdgeError { }
+internal enum BRepBuilderAPI_FaceError { }
+internal struct BRepBuilderAPI_FastSewing { }
+internal struct BRepBuilderAPI_FindPlane { }
+internal struct BRepBuilderAPI_GTransform { }
+internal struct BRepBuilderAPI_MakeEdge { }
+internal struct BRepBuilderAPI_MakeFace { }
+internal struct BRepBuilderAPI_MakePolygon { }
+internal struct BRepBuilderAPI_MakeShape { }
+internal struct BRepBuilderAPI_MakeSolid { }
+internal struct BRepBuilderAPI_MakeWire { }
+internal enum BRepBuilderAPI_PipeError { }
+internal struct BRepBuilderAPI_Sewing { }
+internal struct BRepBuilderAPI_Transform { }
+internal enum BRepBuilderAPI_TransitionMode { }
+internal struct BRepBuilderAPI_VertexInspector { }
+internal enum BRepBuilderAPI_WireError { }
+internal struct BRepCheck_Analyzer { }
+internal struct BRepCheck_Result { }
+internal struct BRepCheck_Shell { }
+internal enum BRepCheck_Status { }
+internal struct BRepClass3d_SClassifier { }
+internal struct BRepClass3d_SolidClassifier { }
+internal struct BRepClass3d_SolidExplorer { }
+internal struct BRepExtrema_DistShapeShape { }
+internal struct BRepFill_FaceAndOrder { }
+internal struct BRepFill_Filling { }
+internal struct BRepFill_OffsetWire { }
+internal struct BRepFilletAPI_MakeFillet2d { }
+internal struct BRepGProp_Face { }
+internal struct BRepLib_Command { }
+internal struct BRepLib_MakeEdge { }
+internal struct BRepLib_MakeFace { }
+internal struct BRepLib_MakeWire { }
+internal struct BRepMesh_IncrementalMesh { }
+internal struct BRepOffsetAPI_MakeOffset { }
+internal struct BRepOffsetAPI_MakePipeShell { }
+internal struct BRepOffsetAPI_ThruSections { }
+internal struct BRepPrimAPI_MakeBox { }
+internal struct BRepPrimAPI_MakeCone { }
+internal struct BRepPrimAPI_MakeCylinder { }
+internal struct BRepPrimAPI_MakeHalfSpace { }
+internal struct BRepPrimAPI_MakeOneAxis { }
+internal struct BRepPrimAPI_MakePrism { }
+internal struct BRepPrimAPI_MakeRevol { }
+internal struct BRepPrimAPI_MakeSphere { }
+internal struct BRepPrim_Builder { }
+internal struct BRepPrim_Cone { }
+internal struct BRepPrim_Cylinder { }
+internal struct BRepPrim_GWedge { }
+internal struct BRepPrim_OneAxis { }
+internal struct BRepPrim_Revolution { }
+internal struct BRepPrim_Sphere { }
+internal struct BRepPrim_Wedge { }
+internal struct BRepSweep_NumLinearRegularSweep { }
+internal struct BRepTools_Modifier { }
+internal struct BRepTools_WireExplorer { }
+internal struct BRepTopAdaptor_FClass2d { }
+internal struct BRep_Builder { }
+internal struct BRep_TVertex { }
+internal struct Bnd_Box { }
+internal struct Bnd_Box2d { }
+internal struct Bnd_Sphere { }
+internal struct CPnts_AbscissaPoint { }
+internal struct ChFiDS_CircSection { }
+internal enum Convert_ParameterisationType { Convert_TgtThetaOver2 }
+internal struct CppRecord32 { }
+internal struct CppRecord90 { }
+internal struct ExtentRecord { }
+internal struct Extrema_ExtCC { }
+internal struct Extrema_ExtPC { }
+internal struct Extrema_POnCurv { }
+internal struct FlagRecord { }
+internal struct GCE2d_MakeCircle { }
+internal struct GCE2d_MakeEllipse { }
+internal struct GCE2d_MakeLine { }
+internal struct GCPnts_AbscissaPoint { }
+internal struct GC_MakeArcOfCircle { }
+internal struct GC_MakeCircle { }
+internal struct GC_MakeEllipse { }
+internal struct GC_MakeLine { }
+internal struct GC_MakeSegment { }
+internal struct GC_Root { }
+internal struct GProp_GProps { }
+internal struct Geom2dAPI_InterCurveCurve { }
+internal struct Geom2dAdaptor_Curve { }
+internal struct Geom2dConvert_CompCurveToBSplineCurve { }
+internal struct Geom2d_BSplineCurve { }
+internal struct Geom2d_Clothoid { }
+internal struct Geom2d_CosineSpiral { }
+internal struct Geom2d_Curve { }
+internal struct Geom2d_Geometry { }
+internal struct Geom2d_Line { }
+internal struct Geom2d_OffsetCurve { }
+internal struct Geom2d_Polynomial { }
+internal struct Geom2d_PolynomialSpiral { }
+internal struct Geom2d_SineSpiral { }
+internal struct Geom2d_Spiral { }
+internal struct Geom2d_TrimmedCurve { }
+internal struct GeomAPI_ExtremaCurveCurve { }
+internal enum GeomAbs_JoinType { }
+internal enum GeomAbs_Shape { GeomAbs_CN }
+internal struct GeomAdaptor_Curve { }
+internal struct GeomConvert_CompCurveToBSplineCurve { }
+internal struct GeomLib_IsPlanarSurface { }
+internal struct GeomPlate_BuildPlateSurface { }
+internal struct Geom_BSplineCurve { }
+internal struct Geom_BSplineSurface { }
+internal struct Geom_Circle { }
+internal struct Geom_Conic { }
+internal struct Geom_Curve { }
+internal struct Geom_CylindricalSurface { }
+internal struct Geom_ElementarySurface { }
+internal struct Geom_Geometry { }
+internal struct Geom_GradientCurve { }
+internal struct Geom_Line { }
+internal struct Geom_OffsetCurve { }
+internal struct Geom_Plane { }
+internal struct Geom_RectangularTrimmedSurface { }
+internal struct Geom_Surface { }
+internal struct Geom_SurfaceOfLinearExtrusion { }
+internal struct Geom_TrimmedCurve { }
+internal struct IMeshData_Model { }
+internal struct IMeshData_Shape { }
+internal struct IMeshTools_Context { }
+internal struct IMeshTools_ModelAlgo { }
+internal struct IMeshTools_ModelBuilder { }
+internal struct IndexRecord { }
+internal struct IntAna2d_AnaIntersection { }
+internal struct IntRes2d_IntersectionPoint { }
+internal struct IntRes2d_IntersectionSegment { }
+internal struct Message_Algorithm { }
+internal enum Message_Gravity { }
+internal struct Message_ProgressIndicator { }
+internal struct Message_ProgressRange { }
+internal struct Message_Report { }
+internal struct Message_Status { }
+internal struct NCollection_BaseAllocator { }
+internal struct NCollection_BaseList { }
+internal struct NCollection_BaseMap { }
+internal struct NCollection_BaseSequence { }
+internal struct NCollection_BaseVector { internal struct Iterator { } internal struct MemBlock { } }
+internal enum NCollection_CellFilter_Action { }
+internal struct NCollection_IncAllocator { }
+internal struct NCollection_ListNode { }
+internal struct NCollection_SeqNode { }
+internal struct OSD_Chronometer { }
+internal struct OSD_Timer { }
+internal struct Plate_PinpointConstraint { }
+internal struct Plate_Plate { }
+internal struct Poly_Triangle { }
+internal struct Poly_Triangulation { }
+internal struct ScalarRecord { }
+internal struct ShapeAnalysis_Wire { }
+internal struct ShapeConstruct_ProjectCurveOnSurface { }
+internal struct ShapeExtend_WireData { }
+internal struct ShapeFix_Edge { }
+internal struct ShapeFix_Face { }
+internal struct ShapeFix_Shape { }
+internal struct ShapeFix_ShapeTolerance { }
+internal struct ShapeFix_Shell { }
+internal struct ShapeFix_Solid { }
+internal struct ShapeFix_Wire { }
+internal struct ShapeUpgrade_UnifySameDomain { }
+internal struct SpanRecord { }
+internal struct Standard_ConstructionError { }
+internal struct Standard_DomainError { }
+internal struct Standard_Failure { }
+internal struct Standard_Mutex { internal struct Sentry { } }
+internal struct Standard_NoSuchObject { }
+internal struct Standard_NotImplemented { }
+internal struct Standard_NullObject { }
+internal struct Standard_OutOfMemory { }
+internal struct Standard_OutOfRange { }
+internal struct Standard_ProgramError { }
+internal struct Standard_RangeError { }
+internal struct Standard_Transient { }
+internal struct Standard_Type { }
+internal struct Standard_TypeMismatch { }
+internal struct StdFail_NotDone { }
+internal struct TColStd_HArray1OfReal { }
+internal struct TColStd_PackedMapOfInteger { }
+internal struct TCollection_BasicMap { }
+internal enum TopAbs_Orientation { }
+internal enum TopAbs_ShapeEnum { }
+internal enum TopAbs_State { }
+internal struct TopExp_Explorer { }
+internal struct TopLoc_Location { }
+internal struct TopLoc_SListOfItemLocation { }
+internal struct TopTools_HSequenceOfShape { }
+internal struct TopoDS_Builder { }
+internal struct TopoDS_Compound { }
+internal struct TopoDS_Edge { }
+internal struct TopoDS_Face { }
+internal struct TopoDS_Iterator { }
+internal struct TopoDS_Shape { }
+internal struct TopoDS_Shell { }
+internal struct TopoDS_Solid { }
+internal struct TopoDS_TShape { }
+internal struct TopoDS_Vertex { }
+internal struct TopoDS_Wire { }
+internal struct XbimProgressMonitor { }
+internal struct _Cvtvec { }
+internal struct _EXCEPTION_POINTERS { }
+internal struct _Mbstatet { }
+internal enum __scrt_native_startup_state { __scrt_uninitialized }
+internal struct __std_exception_data { }
+internal struct __std_type_info_data { }
+internal struct __type_info_node { }
+internal struct _s__ThrowInfo { }
+internal struct aav { }
+internal struct ab { internal struct __clr_placement_new_t { } }
+internal struct abc { }
+internal struct aca { }
+internal struct acg { internal struct Node { } }
+internal struct aci { }
+internal struct ad { internal struct __clr_placement_new_t { } }
+internal struct aep { }
+internal struct aeu { }
+internal struct afa { internal struct Node { } }
+internal struct aff { internal struct DataMapNode { } }
+internal struct afm { internal struct DataMapNode { } }
+internal struct afq { internal struct Node { } }
+internal struct afv { }
+internal struct agw { }
+internal struct ah { internal struct __clr_placement_new_t { } }
+internal struct aj { internal struct __clr_placement_new_t { } }
+internal struct am { internal struct __clr_placement_new_t { } }
+internal struct ao { internal struct __clr_placement_new_t { } }
+internal struct ap { internal struct __clr_placement_new_t { } }
+internal struct aq { internal struct __clr_placement_new_t { } }
+internal struct av { internal struct __clr_placement_new_t { } }
+internal struct aw { internal struct __clr_placement_new_t { } }
+internal struct c { internal struct __clr_placement_new_t { } }
+internal struct co { }
+internal struct d { internal struct __clr_placement_new_t { } }
+internal struct dd { }
+internal struct de { }
+internal struct df { }
+internal struct dh { }
+internal struct dj { }
+internal struct dm { }
+internal struct fr { }
+internal struct g { internal struct __clr_placement_new_t { } }
+internal struct ga { }
+internal struct gb { }
+internal struct gc { }
+internal struct gd { }
+internal struct ge { }
+internal struct gh { }
+internal struct gi { }
+internal struct gj { }
+internal struct gk { }
+internal struct gl { }
+internal struct gm { }
+internal struct gn { }
+internal struct gp_Ax1 { }
+internal struct gp_Ax2 { }
+internal struct gp_Ax22d { }
+internal struct gp_Ax2d { }
+internal struct gp_Ax3 { }
+internal struct gp_Circ { }
+internal struct gp_Dir { }
+internal struct gp_Dir2d { }
+internal struct gp_Elips { }
+internal struct gp_GTrsf { }
+internal struct gp_Lin2d { }
+internal struct gp_Mat { }
+internal struct gp_Pln { }
+internal struct gp_Pnt { }
+internal struct gp_Pnt2d { }
+internal struct gp_Quaternion { }
+internal struct gp_Trsf { }
+internal struct gp_Trsf2d { }
+internal struct gp_Vec { }
+internal struct gp_Vec2d { }
+internal struct gp_VectorWithNullMagnitude { }
+internal struct gp_XY { }
+internal struct gp_XYZ { }
+internal struct gq { }
+internal struct gr { }
+internal struct gs { }
+internal struct hc { internal struct Cell { } }
+internal struct hd { }
+internal struct hf { }
+internal struct hg { }
+internal struct ij { internal struct Node { } }
+internal struct ik { }
+internal struct iq { internal struct Node { } }
+internal struct ir { }
+internal struct j { internal struct __clr_placement_new_t { } }
+internal struct k { internal struct __clr_placement_new_t { } }
+internal struct kd { }
+internal struct ko { }
+internal struct kv { }
+internal struct kw { }
+internal struct kx { }
+internal struct ky { }
+internal struct kz { }
+internal struct la { }
+internal struct lc { }
+internal struct ld { }
+internal struct le { }
+internal struct lf { }
+internal struct lg { }
+internal struct li { }
+internal struct ll { }
+internal struct lm { }
+internal struct ln { internal struct Iterator { } }
+internal struct lo { }
+internal struct lr { }
+internal struct ls { }
+internal struct lt { }
+internal struct lu { }
+internal struct lv { }
+internal struct lx { }
+internal struct math_FunctionSet { }
+internal struct math_FunctionWithDerivative { }
+internal struct me { }
+internal struct mf { }
+internal struct mg { }
+internal struct mi { }
+internal struct mj { }
+internal struct mk { }
+internal struct ml { }
+internal struct mm { }
+internal struct mn { }
+internal struct mo { }
+internal struct mp { }
+internal struct mq { }
+internal struct ms { }
+internal struct mt { }
+internal struct mv { }
+internal struct mw { }
+internal struct my { }
+internal struct mz { }
+internal struct n { internal struct __clr_placement_new_t { } }
+internal struct na { }
+internal struct nc { }
+internal struct nd { }
+internal struct ne { }
+internal struct nf { }
+internal struct ng { }
+internal struct nh { }
+internal struct ni { }
+internal struct nj { }
+internal struct nk { }
+internal struct no { internal struct Node { } }
+internal struct np { }
+internal struct ns { }
+internal struct nt { }
+internal struct nu { }
+internal struct nv { }
+internal struct nw { }
+internal struct o { internal struct __clr_placement_new_t { } }
+internal struct ob { }
+internal struct oc { }
+internal struct od { }
+internal struct oh { }
+internal struct oi { }
+internal struct oj { }
+internal struct q { internal struct __clr_placement_new_t { } }
+internal struct qb { }
+internal struct qc { }
+internal struct qf { internal struct _Bxty { } }
+internal struct qg { internal struct _Bxty { } }
+internal struct qp { }
+internal struct qt { }
+internal struct qu { }
+internal struct w { internal struct __clr_placement_new_t { } }
+internal struct zn { }
+internal struct zt { }
+namespace b
+{
+    internal struct LanguageSupport { }
+}
+namespace opencascade
+{
+    internal struct aaf { }
+    internal struct aag { }
+    internal struct aai { }
+    internal struct aao { }
+    internal struct aau { }
+    internal struct aba { }
+    internal struct abb { }
+    internal struct abd { }
+    internal struct abe { }
+    internal struct abf { }
+    internal struct abg { }
+    internal struct abh { }
+    internal struct abi { }
+    internal struct abj { }
+    internal struct abr { }
+    internal struct abt { }
+    internal struct abx { }
+    internal struct abz { }
+    internal struct acb { }
+    internal struct acc { }
+    internal struct acd { }
+    internal struct ace { }
+    internal struct acf { }
+    internal struct ach { }
+    internal struct acj { }
+    internal struct adc { }
+    internal struct adh { }
+    internal struct adi { }
+    internal struct adl { }
+    internal struct adx { }
+    internal struct aeq { }
+    internal struct aet { }
+    internal struct aey { }
+    internal struct aez { }
+    internal struct afb { }
+    internal struct afi { }
+    internal struct afn { }
+    internal struct afo { }
+    internal struct afp { }
+    internal struct bm { }
+    internal struct bo { }
+    internal struct bq { }
+    internal struct bv { }
+    internal struct ca { }
+    internal struct dd { }
+    internal struct de { }
+    internal struct df { }
+    internal struct dj { }
+    internal struct ex { }
+    internal struct ey { }
+    internal struct ez { }
+    internal struct fa { }
+    internal struct fg { }
+    internal struct fw { }
+    internal struct fx { }
+    internal struct ga { }
+    internal struct gc { }
+    internal struct gi { }
+    internal struct gj { }
+    internal struct gk { }
+    internal struct gl { }
+    internal struct gs { }
+    internal struct gt { }
+    internal struct he { }
+    internal struct hf { }
+    internal struct hg { }
+    internal struct hh { }
+    internal struct hi { }
+    internal struct hl { }
+    internal struct hm { }
+    internal struct hn { }
+    internal struct iu { }
+    internal struct ja { }
+    internal struct jc { }
+    internal struct jg { }
+    internal struct ko { }
+    internal struct kp { }
+    internal struct kq { }
+    internal struct kr { }
+    internal struct kw { }
+    internal struct kz { }
+    internal struct ld { }
+    internal struct le { }
+    internal struct lk { }
+    internal struct lm { }
+    internal struct lo { }
+    internal struct lq { }
+    internal struct lr { }
+    internal struct lt { }
+    internal struct lu { }
+    internal struct lv { }
+    internal struct lw { }
+    internal struct mc { }
+    internal struct mm { }
+    internal struct mn { }
+    internal struct mr { }
+    internal struct nb { }
+    internal struct nc { }
+    internal struct nd { }
+    internal struct nf { }
+    internal struct nk { }
+    internal struct np { }
+    internal struct nt { }
+    internal struct nz { }
+    internal struct oa { }
+    internal struct ob { }
+    internal struct oc { }
+    internal struct od { }
+    internal struct oe { }
+    internal struct of { }
+    internal struct og { }
+    internal struct oh { }
+    internal struct oi { }
+    internal struct os { }
+    internal struct ot { }
+    internal struct oy { }
+    internal struct zr { }
+    internal struct zx { }
+    internal struct zy { }
+    internal struct zz { }
+}
+namespace std
+{
+    internal struct _Container_base0 { }
+    internal struct _Locinfo { }
+    internal struct _Unpack_tuple_t { }
+    internal struct aax { }
+    internal struct abk { }
+    internal struct abm { }
+    internal struct abn { }
+    internal struct abo { }
+    internal struct abq { }
+    internal struct aem { }
+    internal struct aen { }
+    internal struct aeo { }
+    internal struct afu { }
+    internal struct afz { }
+    internal struct agc { }
+    internal struct bl { }
+    internal struct bs { }
+    internal struct bt { }
+    internal struct bu { }
+    internal struct ck { }
+    internal struct cl { internal struct _Bxty { } }
+    internal struct cn { }
+    internal struct cp { }
+    internal struct cr { }
+    internal struct dk { }
+    internal struct fe { }
+    internal struct ff { }
+    internal struct fi { }
+    internal struct fk { }
+    internal struct fr { }
+    internal struct hr { }
+    internal struct hs { }
+    internal struct hv { }
+    internal struct hw { }
+    internal struct hz { }
+    internal struct ic { }
+    internal struct ie { }
+    internal struct ih { }
+    internal struct ip { }
+    internal struct ir { }
+    internal struct iw { }
+    internal struct iz { }
+    internal struct je { }
+    internal struct jf { }
+    internal struct mi { }
+    internal struct mk { }
+    internal struct nx { }
+    internal struct ny { }
+    internal struct oe { }
+    internal struct oo { }
+    internal struct op { }
+    internal struct oq { }
+    internal struct ou { }
+    internal struct ov { }
+    internal struct ow { }
+    internal struct ox { }
+    internal struct oz { }
+    internal struct pd { }
+    internal struct pe { }
+    internal struct pf { }
+    internal struct ph { }
+    internal struct pi { }
+    internal struct pj { }
+    internal struct pk { }
+    internal struct pm { }
+    internal struct po { }
+    internal struct pp { }
+    internal struct qu { }
+    internal struct zo { }
+}
