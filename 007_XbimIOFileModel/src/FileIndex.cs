@@ -13,6 +13,7 @@ using Xbim.Common.Step21;
 using Xbim.IO.Step21;
 using Xbim.IO.FileModel.Collections;
 using Xbim.IO.FileModel.Exceptions;
+using Xbim.IO.FileModel.Parser;
 using System.Threading.Tasks;
 using System.Threading;
 using Microsoft.Extensions.Logging;

@@ -690,7 +690,7 @@ namespace Xbim.IO.FileModel
             SchemaVersion = GetVersion(Header.FileSchema.Schemas.FirstOrDefault());
             var factory = GetEntityFactory(SchemaVersion);
             Metadata = ExpressMetaData.GetMetadata(factory.GetType().GetTypeInfo().Module);
-            _instances = new EntityCollection(this, file, factory, index: index, cacheLength: indexLength, logger: Logger);
+            _instances = new EntityCollection(this, file, factory, null, index, indexLength, logger: Logger);
         }
 
         /// <summary>
@@ -771,7 +771,7 @@ namespace Xbim.IO.FileModel
                 case ChangeType.New:
                     EntityNew?.Invoke(entity);
                     break;
-                case ChangeType.Delete:
+                case ChangeType.Deleted:
                     EntityDeleted?.Invoke(entity);
                     break;
                 case ChangeType.Modified:

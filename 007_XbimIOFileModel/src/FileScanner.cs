@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Xbim.Common;
 using Xbim.Common.Exceptions;
+using Xbim.IO.FileModel.Parser;
 
 namespace Xbim.IO.FileModel
 {

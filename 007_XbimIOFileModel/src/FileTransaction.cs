@@ -53,7 +53,7 @@ namespace Xbim.IO.FileModel
         }
 
         public void DoReversibleAction(Action doAction, Action undoAction, 
-            IPersistEntity[] entities, ChangeType changeType, int propertyOrder)
+            IPersistEntity[] entities, ChangeType changeType, int propertyOrder = 0)
         {
             if (_closed) throw new Exception("Transaction is closed already");
 
