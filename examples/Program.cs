@@ -1,6 +1,7 @@
 // One console program for all examples; the first argument picks the example.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Flex.Desktop.Addin.Utilities;
 using Nanosoft.Common.ValueObjects.Common;
 using Newtonsoft.Json;
@@ -8,6 +9,8 @@ using Newtonsoft.Json.Converters;
 using Primitives;
 using TelleLix.Client;
 using TelleLix.Comms.Client;
+using Xbim.Ifc4.Interfaces;
+using Xbim.IO.FileModel;
 using Xbim.Ifc4.GeometryResource;
 
 static class Program
@@ -40,8 +43,17 @@ static class Program
                 var bitmap = JsonConvert.DeserializeObject<Bitmap_type>(args.Length > 1 ? $"\"{args[1]}\"" : "\"png\"", new StringEnumConverter());
                 Console.WriteLine($"{bitmap} is written as {JsonConvert.SerializeObject(bitmap, new StringEnumConverter())}");
                 return 0;
+            case "model":
+                using (var model = new FileModel(args[1]))
+                {
+                    Console.WriteLine($"Project: {model.Instances.FirstOrDefault<IIfcProject>()?.Name}");
+                    Console.WriteLine($"Schema {model.SchemaVersion}, {model.Instances.Count} entities:");
+                    foreach (var type in model.Instances.GroupBy(e => e.ExpressType.Name).OrderBy(g => g.Key))
+                        Console.WriteLine($"  {type.Key}: {type.Count()}");
+                }
+                return 0;
             default:
-                Console.Error.WriteLine("usage: examples mesh | exception | propertyinfo [N] | role [JSON] | comms [jpg|png]");
+                Console.Error.WriteLine("usage: examples mesh | exception | propertyinfo [N] | role [JSON] | comms [jpg|png] | model FILE.ifc");
                 return 2;
         }
     }

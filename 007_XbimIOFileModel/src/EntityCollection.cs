@@ -455,7 +455,7 @@ namespace Xbim.IO.FileModel
             var toDelete = entities.Where(e => !_delCache.ContainsKey(e.EntityLabel))
                 .Select(e => new { label = e.EntityLabel, record = Index.GetRecord(e.EntityLabel) }).ToList();
             var modified = entities.Where(e => ModCache.ContainsKey(e.EntityLabel)).ToList();
-            var records = entities.Select(e => Index.GetRecord(e.EntityLabel)).ToList();
+            var records = toDelete.Select(e => e.record).ToList();
             _model.InternalTransaction.DoReversibleAction(() =>
             {
                 modified.ForEach(e => ModCache.TryRemove(e.EntityLabel, out IPersistEntity _));

@@ -192,7 +192,7 @@ namespace Xbim.IO.FileModel
                                     break;
                                 }
                                 // close and release precious record
-                                if (record.Length != 0)
+                                if (record.Label != -1)
                                 {
                                     // do the cleanup
                                     action(position1 - 1);
@@ -825,6 +825,8 @@ namespace Xbim.IO.FileModel
             });
 
             Task.WaitAll(producer, consumer);
+            // the footer starts where the last entity ends, as after Build
+            _footerStart = _labelIndex.Values.Select(r => r.Offset + r.Length).DefaultIfEmpty().Max();
             // lastLabel is written only by the producer and read after WaitAll, so the value is
             // complete.
             return lastLabel;

@@ -69,8 +69,8 @@ namespace Xbim.IO.FileModel
                 // nothing is logged for that change.
                 _log.Push(undoAction);
 
-                // for newly created entities we need make sure they were correctly referenced
-                if (changeType == ChangeType.New)
+                // new and modified entities go to the change cache, which Commit writes to the file
+                if (changeType == ChangeType.New || changeType == ChangeType.Modified)
                     foreach (var e in entities)
                         _model.InstacesInternal.ModCache.TryAdd(e.EntityLabel, e);
 
@@ -96,8 +96,8 @@ namespace Xbim.IO.FileModel
                 doAction();
                 _log.Push(undoAction);
                 
-                // for newly created entities we need make sure they were correctly referenced
-                if (changeType == ChangeType.New)
+                // new and modified entities go to the change cache, which Commit writes to the file
+                if (changeType == ChangeType.New || changeType == ChangeType.Modified)
                     _model.InstacesInternal.ModCache.TryAdd(entity.EntityLabel, entity);
 
                 // Finish any post-change action

@@ -137,6 +137,7 @@ namespace Xbim.IO.Step21
                 if (c < 0) return true;
                 if (c == '#')
                 {
+                    _reader.Read();
                     var label = int.Parse(ReadWhile(ch => char.IsDigit((char)ch)), CultureInfo.InvariantCulture);
                     SkipBlanks();
                     _reader.Read(); // '='

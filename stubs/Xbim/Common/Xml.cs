@@ -149,7 +149,7 @@ namespace Xbim.IO.Xml
             throw new NotSupportedException("IFC2x3 is not part of the Xbim replacement in stubs/: ifcXML for IFC2x3 cannot be read.");
         }
 
-        public event ReportProgressDelegate ProgressStatus;
+        public event ReportProgressDelegate ProgressStatus { add { } remove { } }
 
         public IStepFileHeader Read(Stream stream, IModel model, long streamSize) =>
             throw new NotSupportedException("IFC2x3 is not part of the Xbim replacement in stubs/.");
