@@ -1,12 +1,15 @@
 // One console program for all examples; the first argument picks the example.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Flex.Desktop.Addin.Utilities;
+using LorlaRel.IFC.Reader;
 using Nanosoft.Common.ValueObjects.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Primitives;
+using System.Runtime.InteropServices;
 using TelleLix.Client;
 using TelleLix.Comms.Client;
 using Xbim.Ifc4.Interfaces;
@@ -52,9 +55,53 @@ static class Program
                         Console.WriteLine($"  {type.Key}: {type.Count()}");
                 }
                 return 0;
+            case "host":
+                return Host(args[1], args.Length > 2 ? args[2] : ".");
             default:
-                Console.Error.WriteLine("usage: examples mesh | exception | propertyinfo [N] | role [JSON] | comms [jpg|png] | model FILE.ifc");
+                Console.Error.WriteLine("usage: examples mesh | exception | propertyinfo [N] | role [JSON] | comms [jpg|png] | model FILE.ifc | host FILE.ifc [OUTPUT-FOLDER]");
                 return 2;
         }
+    }
+
+    /// <summary>
+    /// Does the native host's part for 001: calls the flat entry points in the host's order and writes
+    /// the two buffers it gets to NAME.wexbim and NAME.json in the output folder.
+    /// </summary>
+    static int Host(string file, string outputFolder)
+    {
+        DRAROVEL_IfcReader handle = null;
+        string error = null;
+        double version = 0;
+        DRAROVEL_IfcWrapper.ifc_initialize(ref handle);
+        DRAROVEL_IfcWrapper.ifc_version(ref version);
+        Console.WriteLine($"ifc_version: {version}");
+        var opened = DRAROVEL_IfcWrapper.ifc_open(handle, file, (progress, state) => Console.WriteLine($"  {progress,3}% {state}"));
+        Console.WriteLine($"ifc_open: {opened}");
+        long wexSize = 0, jsonSize = 0;
+        IntPtr wex = IntPtr.Zero, json = IntPtr.Zero;
+        var read = opened == 0 ? DRAROVEL_IfcWrapper.ifc_read(handle, ref wexSize, ref wex, ref jsonSize, ref json) : -1;
+        if (read == 0)
+        {
+            Console.WriteLine($"ifc_read: 0, wexbim {wexSize} bytes, JSON {jsonSize} bytes");
+            var name = Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(file));
+            File.WriteAllBytes(name + ".wexbim", Copy(wex, wexSize));
+            File.WriteAllBytes(name + ".json", Copy(json, jsonSize));
+            Console.WriteLine($"wrote {name}.wexbim and {name}.json");
+        }
+        else
+        {
+            DRAROVEL_IfcWrapper.ifc_errmsg(handle, ref error);
+            Console.WriteLine($"ifc_errmsg: {error}");
+        }
+        DRAROVEL_IfcWrapper.ifc_close(handle);
+        DRAROVEL_IfcWrapper.ifc_finalize(handle);
+        return read == 0 ? 0 : 1;
+    }
+
+    static byte[] Copy(IntPtr buffer, long size)
+    {
+        var bytes = new byte[size];
+        Marshal.Copy(buffer, bytes, 0, (int)size);
+        return bytes;
     }
 }

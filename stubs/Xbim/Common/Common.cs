@@ -204,6 +204,131 @@ namespace Xbim.Common.Exceptions
 namespace Xbim.Common.Geometry
 {
     public interface IGeometryStore { }
+
+    public readonly struct XbimPoint3D
+    {
+        public XbimPoint3D(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public override string ToString() => FormattableString.Invariant($"{X} {Y} {Z}");
+    }
+
+    public readonly struct XbimVector3D
+    {
+        public XbimVector3D(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public XbimVector3D CrossProduct(XbimVector3D v) => new XbimVector3D(Y * v.Z - Z * v.Y, Z * v.X - X * v.Z, X * v.Y - Y * v.X);
+        public XbimVector3D Normalized()
+        {
+            var length = Math.Sqrt(X * X + Y * Y + Z * Z);
+            return new XbimVector3D(X / length, Y / length, Z / length);
+        }
+    }
+
+    /// <summary>
+    /// An affine transform: a point p goes to Offset + p.X * AxisX + p.Y * AxisY + p.Z * AxisZ.
+    /// </summary>
+    public readonly struct XbimMatrix3D
+    {
+        public XbimMatrix3D(XbimVector3D axisX, XbimVector3D axisY, XbimVector3D axisZ, XbimVector3D offset)
+        {
+            AxisX = axisX;
+            AxisY = axisY;
+            AxisZ = axisZ;
+            Offset = offset;
+        }
+        public static XbimMatrix3D Identity { get; } =
+            new XbimMatrix3D(new XbimVector3D(1, 0, 0), new XbimVector3D(0, 1, 0), new XbimVector3D(0, 0, 1), new XbimVector3D(0, 0, 0));
+        public XbimVector3D AxisX { get; }
+        public XbimVector3D AxisY { get; }
+        public XbimVector3D AxisZ { get; }
+        public XbimVector3D Offset { get; }
+
+        public XbimPoint3D Transform(XbimPoint3D p) => new XbimPoint3D(
+            Offset.X + p.X * AxisX.X + p.Y * AxisY.X + p.Z * AxisZ.X,
+            Offset.Y + p.X * AxisX.Y + p.Y * AxisY.Y + p.Z * AxisZ.Y,
+            Offset.Z + p.X * AxisX.Z + p.Y * AxisY.Z + p.Z * AxisZ.Z);
+
+        private XbimVector3D Rotate(XbimVector3D v) => new XbimVector3D(
+            v.X * AxisX.X + v.Y * AxisY.X + v.Z * AxisZ.X,
+            v.X * AxisX.Y + v.Y * AxisY.Y + v.Z * AxisZ.Y,
+            v.X * AxisX.Z + v.Y * AxisY.Z + v.Z * AxisZ.Z);
+
+        /// <summary>The transform that applies first, then second.</summary>
+        public static XbimMatrix3D Multiply(XbimMatrix3D first, XbimMatrix3D second)
+        {
+            var offset = second.Transform(new XbimPoint3D(first.Offset.X, first.Offset.Y, first.Offset.Z));
+            return new XbimMatrix3D(second.Rotate(first.AxisX), second.Rotate(first.AxisY), second.Rotate(first.AxisZ),
+                new XbimVector3D(offset.X, offset.Y, offset.Z));
+        }
+    }
+
+    /// <summary>An axis-aligned box; Empty holds nothing and gives way to any box in a union.</summary>
+    public struct XbimRect3D
+    {
+        public XbimRect3D(XbimPoint3D min, XbimPoint3D max)
+        {
+            Min = min;
+            Max = max;
+        }
+        public XbimRect3D(double x, double y, double z, double sizeX, double sizeY, double sizeZ)
+            : this(new XbimPoint3D(x, y, z), new XbimPoint3D(x + sizeX, y + sizeY, z + sizeZ)) { }
+
+        public static XbimRect3D Empty { get; } = new XbimRect3D(
+            new XbimPoint3D(double.PositiveInfinity, double.PositiveInfinity, double.PositiveInfinity),
+            new XbimPoint3D(double.NegativeInfinity, double.NegativeInfinity, double.NegativeInfinity));
+
+        public XbimPoint3D Min { get; private set; }
+        public XbimPoint3D Max { get; private set; }
+        public bool IsEmpty => Min.X > Max.X;
+        public double SizeX => Max.X - Min.X;
+        public double SizeY => Max.Y - Min.Y;
+        public double SizeZ => Max.Z - Min.Z;
+
+        public XbimPoint3D Centroid() => new XbimPoint3D((Min.X + Max.X) / 2, (Min.Y + Max.Y) / 2, (Min.Z + Max.Z) / 2);
+
+        /// <summary>Grows this box to hold the other one too.</summary>
+        public void Union(XbimRect3D other)
+        {
+            Min = new XbimPoint3D(Math.Min(Min.X, other.Min.X), Math.Min(Min.Y, other.Min.Y), Math.Min(Min.Z, other.Min.Z));
+            Max = new XbimPoint3D(Math.Max(Max.X, other.Max.X), Math.Max(Max.Y, other.Max.Y), Math.Max(Max.Z, other.Max.Z));
+        }
+
+        /// <summary>The axis-aligned box around the eight corners of the box after the transform.</summary>
+        public static XbimRect3D TransformBy(XbimRect3D rect, XbimMatrix3D matrix)
+        {
+            var result = Empty;
+            foreach (var corner in rect.Corners())
+            {
+                var p = matrix.Transform(corner);
+                result.Union(new XbimRect3D(p, p));
+            }
+            return result;
+        }
+
+        public XbimPoint3D[] Corners()
+        {
+            var (a, b) = (Min, Max);
+            return new[]
+            {
+                new XbimPoint3D(a.X, a.Y, a.Z), new XbimPoint3D(b.X, a.Y, a.Z), new XbimPoint3D(a.X, b.Y, a.Z), new XbimPoint3D(b.X, b.Y, a.Z),
+                new XbimPoint3D(a.X, a.Y, b.Z), new XbimPoint3D(b.X, a.Y, b.Z), new XbimPoint3D(a.X, b.Y, b.Z), new XbimPoint3D(b.X, b.Y, b.Z)
+            };
+        }
+    }
 }
 
 namespace Xbim.Common.Model

@@ -131,6 +131,11 @@ namespace Xbim.IO.Step21
         public bool Parse(bool onlyHeader)
         {
             var inHeader = false;
+            SkipBlanks();
+            var start = ReadWhile(ch => IsNameChar(ch) || ch == '-');
+            if (start != "ISO-10303-21" || SkipBlanks() != ';')
+                throw new XbimParserException("The data does not start with 'ISO-10303-21;': it is not a Part-21 file.");
+            _reader.Read();
             while (!Cancel)
             {
                 var c = SkipBlanks();
@@ -156,8 +161,10 @@ namespace Xbim.IO.Step21
                     if (word == "ENDSEC") inHeader = false;
                     continue;
                 }
+                if (SkipBlanks() != '(')
+                    throw new XbimParserException($"'(' expected after '{word}' in the file header.");
                 var target = EntityCreate?.Invoke(word, null, inHeader);
-                _reader.Read(); // '('
+                _reader.Read();
                 var index = 0;
                 while (true)
                 {

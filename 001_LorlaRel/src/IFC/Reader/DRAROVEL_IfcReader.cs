@@ -19,7 +19,7 @@ namespace LorlaRel.IFC.Reader
     /// Holds one open model plus the unmanaged buffers handed to the host; one instance corresponds
     /// to one host handle.
     /// </summary>
-    public class DRAROVEL_IfcReader
+    public class DRAROVEL_IfcReader : IDisposable
     {
         private IfcStore model;
         IntPtr wexBuffer;
