@@ -1,5 +1,5 @@
 using Zalvavio.GraphicsCore;
-using Zalvavio.SharpDX;
+using Hestis.SharpDX;
 using HelixToolkit.Wpf.SharpDX;
 using SharpDX;
 using SharpDX.Direct3D11;

@@ -93,5 +93,13 @@ namespace Xbim.Presentation
         /// Handles changes to the Value property.
         /// </summary>
         public Func<string, string> HandleValueChange { get; set; } = (value) => { return value; };
+
+        /// <summary>
+        /// The product's name, or an empty string when it has none.
+        /// </summary>
+        public static string GetName(Xbim.Ifc4.Interfaces.IIfcProduct product)
+        {
+            return product.Name?.ToString() ?? "";
+        }
     }
 }

@@ -1,8 +1,6 @@
 using Xbim.Ifc;
 using Xbim.Common.Step21;
 using Xbim.IO;
-using Xbim.Presentation.Controls.DrawingControl3D;
-using Xbim.Ifc2x3.Kernel;
 using System.Windows.Media.Media3D;
 using HelixToolkit.Wpf.SharpDX;
 using SharpDX;

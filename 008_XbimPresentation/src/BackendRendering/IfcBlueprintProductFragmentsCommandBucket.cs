@@ -1,9 +1,9 @@
-using Zalvavio.SharpDX;
+using Hestis.SharpDX;
 using HelixToolkit.Wpf.SharpDX;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Zalvavio.SharpDX.Commands;
+using Hestis.SharpDX.Commands;
 
 namespace Xbim.Presentation.BackendRendering
 {

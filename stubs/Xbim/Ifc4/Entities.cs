@@ -3,6 +3,7 @@
 
 using System;
 using System.Collections.Generic;
+using Xbim.Common.Geometry;
 using System.Linq;
 using Xbim.Common;
 using Xbim.Common.Metadata;
@@ -734,6 +735,17 @@ namespace Xbim.Ifc4
         public IIfcDirection Axis { get { Activate(); return _axis; } set { SetValue(v => _axis = v, Axis, value, 2); } }
         [EntityAttribute(3)]
         public IIfcDirection RefDirection { get { Activate(); return _refDirection; } set { SetValue(v => _refDirection = v, RefDirection, value, 3); } }
+        /// <summary>The placement's X, Y and Z axes: Z from Axis, X from RefDirection made square to Z.</summary>
+        public IList<XbimVector3D> P
+        {
+            get
+            {
+                var z = Axis == null ? new XbimVector3D(0, 0, 1) : new XbimVector3D(Axis.X, Axis.Y, Axis.Z).Normalized();
+                var x = RefDirection == null ? new XbimVector3D(1, 0, 0) : new XbimVector3D(RefDirection.X, RefDirection.Y, RefDirection.Z);
+                var y = z.CrossProduct(x).Normalized();
+                return new List<XbimVector3D> { y.CrossProduct(z), y, z };
+            }
+        }
         public override void Parse(int propIndex, IPropertyValue value, int[] nestedIndex)
         {
             switch (propIndex)
@@ -764,6 +776,10 @@ namespace Xbim.Ifc4
 
         [EntityAttribute(1)]
         public IItemSet<IfcLengthMeasure> Coordinates { get { Activate(); return _coordinates; } }
+        /// <summary>The first three values; NaN where there are fewer.</summary>
+        public double X => Coordinates.Count > 0 ? Coordinates[0] : double.NaN;
+        public double Y => Coordinates.Count > 1 ? Coordinates[1] : double.NaN;
+        public double Z => Coordinates.Count > 2 ? Coordinates[2] : double.NaN;
         public override void Parse(int propIndex, IPropertyValue value, int[] nestedIndex)
         {
             switch (propIndex)
@@ -786,6 +802,10 @@ namespace Xbim.Ifc4
 
         [EntityAttribute(1)]
         public IItemSet<IfcReal> DirectionRatios { get { Activate(); return _directionRatios; } }
+        /// <summary>The first three values; NaN where there are fewer.</summary>
+        public double X => DirectionRatios.Count > 0 ? DirectionRatios[0] : double.NaN;
+        public double Y => DirectionRatios.Count > 1 ? DirectionRatios[1] : double.NaN;
+        public double Z => DirectionRatios.Count > 2 ? DirectionRatios[2] : double.NaN;
         public override void Parse(int propIndex, IPropertyValue value, int[] nestedIndex)
         {
             switch (propIndex)

@@ -40,3 +40,9 @@ namespace Xbim.Ifc2x3
         public IPersist New(string typeName) => throw new NotSupportedException();
     }
 }
+
+namespace Xbim.Ifc2x3.Interfaces
+{
+    /// <summary>Named by 008 only; no IFC2x3 class exists in this replacement.</summary>
+    public interface IIfcSpace : Xbim.Common.IPersistEntity { }
+}

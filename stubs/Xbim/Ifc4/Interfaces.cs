@@ -2,6 +2,7 @@
 // that 007's jobs, 001 and 008 use. Type ids are fixed because index files store them.
 
 using System.Collections.Generic;
+using Xbim.Common.Geometry;
 using Xbim.Common;
 using Xbim.Ifc4.MeasureResource;
 
@@ -14,6 +15,7 @@ namespace Xbim.Ifc4.Interfaces
     public enum IfcWallTypeEnum { MOVABLE, PARAPET, PARTITIONING, PLUMBINGWALL, SHEAR, SOLIDWALL, STANDARD, POLYGONAL, ELEMENTEDWALL, USERDEFINED, NOTDEFINED }
     public enum IfcSlabTypeEnum { FLOOR, ROOF, LANDING, BASESLAB, USERDEFINED, NOTDEFINED }
     public enum IfcTrimmingPreference { CARTESIAN, PARAMETER, UNSPECIFIED }
+    public enum IfcPhysicalOrVirtualEnum { PHYSICAL, VIRTUAL, NOTDEFINED }
 
     public interface IIfcRoot : IPersistEntity
     {
@@ -22,7 +24,7 @@ namespace Xbim.Ifc4.Interfaces
         IfcLabel? Name { get; }
         IfcText? Description { get; }
     }
-    public interface IIfcObjectDefinition : IIfcRoot
+    public interface IIfcObjectDefinition : IIfcRoot, IIfcDefinitionSelect
     {
         IEnumerable<IIfcRelAggregates> IsDecomposedBy { get; }
         IEnumerable<IIfcRelAggregates> Decomposes { get; }
@@ -191,6 +193,7 @@ namespace Xbim.Ifc4.Interfaces
     {
         IIfcDirection Axis { get; }
         IIfcDirection RefDirection { get; }
+        IList<XbimVector3D> P { get; }
     }
     public interface IIfcPoint : IIfcGeometricRepresentationItem
     {
@@ -198,10 +201,16 @@ namespace Xbim.Ifc4.Interfaces
     public interface IIfcCartesianPoint : IIfcPoint
     {
         IItemSet<IfcLengthMeasure> Coordinates { get; }
+        double X { get; }
+        double Y { get; }
+        double Z { get; }
     }
     public interface IIfcDirection : IIfcGeometricRepresentationItem
     {
         IItemSet<IfcReal> DirectionRatios { get; }
+        double X { get; }
+        double Y { get; }
+        double Z { get; }
     }
     public interface IIfcBoundingBox : IIfcGeometricRepresentationItem
     {
@@ -262,4 +271,75 @@ namespace Xbim.Ifc4.Interfaces
         IItemSet<IIfcTrimmingSelect> Trim2 { get; }
         IfcTrimmingPreference MasterRepresentation { get; }
     }
+
+    // Named by 008 only; no class of this replacement implements them.
+    public interface IIfcSpace : IIfcSpatialStructureElement
+    {
+        IEnumerable<IIfcRelSpaceBoundary> BoundedBy { get; }
+    }
+    public interface IIfcRelSpaceBoundary : IIfcRoot
+    {
+        IIfcElement RelatedBuildingElement { get; }
+        IIfcConnectionGeometry ConnectionGeometry { get; }
+        IfcPhysicalOrVirtualEnum PhysicalOrVirtualBoundary { get; }
+    }
+    public interface IIfcConnectionGeometry : IPersistEntity { }
+    public interface IIfcConnectionSurfaceGeometry : IIfcConnectionGeometry
+    {
+        IIfcSurfaceOrFaceSurface SurfaceOnRelatingElement { get; }
+    }
+    public interface IIfcSurfaceOrFaceSurface { }
+    public interface IIfcSurface : IIfcGeometricRepresentationItem, IIfcSurfaceOrFaceSurface { }
+    public interface IIfcPlane : IIfcSurface
+    {
+        IIfcAxis2Placement3D Position { get; }
+    }
+    public interface IIfcCurveBoundedPlane : IIfcSurface
+    {
+        IIfcPlane BasisSurface { get; }
+        IIfcCurve OuterBoundary { get; }
+    }
+    public interface IIfcProfileDef : IPersistEntity { }
+    public interface IIfcArbitraryOpenProfileDef : IIfcProfileDef
+    {
+        IIfcCurve Curve { get; }
+    }
+    public interface IIfcSurfaceOfLinearExtrusion : IIfcSurface
+    {
+        IIfcAxis2Placement3D Position { get; }
+        IIfcProfileDef SweptCurve { get; }
+        IIfcDirection ExtrusionAxis { get; }
+    }
+    public interface IIfcPolyline : IIfcCurve
+    {
+        IItemSet<IIfcCartesianPoint> Points { get; }
+    }
+    public interface IIfcColourRgb : IPersistEntity
+    {
+        double Red { get; }
+        double Green { get; }
+        double Blue { get; }
+    }
+    public interface IIfcBuildingElementProxy : IIfcBuildingElement { }
+    public interface IIfcCovering : IIfcBuildingElement { }
+    public interface IIfcRoof : IIfcBuildingElement { }
+    public interface IIfcRamp : IIfcBuildingElement { }
+    public interface IIfcRampFlight : IIfcBuildingElement { }
+    public interface IIfcStair : IIfcBuildingElement { }
+    public interface IIfcStairFlight : IIfcBuildingElement { }
+    public interface IIfcRailing : IIfcBuildingElement { }
+    public interface IIfcWindow : IIfcBuildingElement { }
+    public interface IIfcDoor : IIfcBuildingElement { }
+    public interface IIfcColumn : IIfcBuildingElement { }
+    public interface IIfcClassificationSelect { }
+    public interface IIfcClassificationReference : IPersistEntity, IIfcClassificationSelect
+    {
+        IfcIdentifier? Identification { get; }
+    }
+    public interface IIfcRelAssociatesClassification : IIfcRoot
+    {
+        IItemSet<IIfcDefinitionSelect> RelatedObjects { get; }
+        IIfcClassificationSelect RelatingClassification { get; }
+    }
+    public interface IIfcDefinitionSelect { }
 }

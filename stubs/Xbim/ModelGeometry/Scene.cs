@@ -32,6 +32,14 @@ namespace Xbim.ModelGeometry.Scene
         public XbimMatrix3D Transformation { get; }
     }
 
+    /// <summary>The triangle index range of one product within a shared mesh (end exclusive).</summary>
+    public class XbimMeshFragment
+    {
+        public int StartTriangleIndex { get; set; }
+        public int EndTriangleIndex { get; set; }
+        public int EntityLabel { get; set; }
+    }
+
     public class Xbim3DModelContext
     {
         private readonly IModel _model;
