@@ -180,6 +180,7 @@ public class FileModelTests
                     w.PredefinedType = IfcWallTypeEnum.PARTITIONING;
                 });
                 newLabel = wall.EntityLabel;
+                model.Instances.New<IfcSite>(site => site.Name = "Annex");
                 ((IIfcRelContainedInSpatialStructure)model.Instances[200]).RelatedElements.Add(wall);
                 ((IfcWall)model.Instances[100]).Name = "South facade";
                 ((IfcWall)model.Instances[110]).Description = "A wall that now has a long description";
@@ -189,6 +190,8 @@ public class FileModelTests
         }
         var text = File.ReadAllText(sample.Path);
         Assert.EndsWith("END-ISO-10303-21;" + Environment.NewLine, text);
+        // unset attributes, optional lists among them, are written as $
+        Assert.Contains($"#{newLabel + 1}=IFCSITE($,$,'Annex',$,$,$,$,$,$,$,$,$,$,$);", text);
         using (var model = new FileModel(sample.Path))
         {
             Assert.Equal(IfcWallTypeEnum.PARTITIONING, ((IIfcWall)model.Instances[newLabel]).PredefinedType);
@@ -197,7 +200,7 @@ public class FileModelTests
             Assert.Equal(new[] { 100, 110, newLabel }, ((IIfcRelContainedInSpatialStructure)model.Instances[200]).RelatedElements.Select(e => e.EntityLabel));
             Assert.Equal(new[] { 120 }, ((IIfcRelContainedInSpatialStructure)model.Instances[201]).RelatedElements.Select(e => e.EntityLabel));
             Assert.False(model.Instances.OfType<IIfcSlab>().Any());
-            Assert.Equal(48, model.Instances.Count);
+            Assert.Equal(49, model.Instances.Count);
         }
     }
 

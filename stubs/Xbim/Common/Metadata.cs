@@ -30,6 +30,8 @@ namespace Xbim.Common.Metadata
         public bool IsDerived { get; set; }
         /// <summary>The attribute points back at entities that inverse lookups search for.</summary>
         public bool Indexed { get; set; }
+        /// <summary>The attribute may be unset ('$'); an empty list of it is written so.</summary>
+        public bool Optional { get; set; }
     }
 
     /// <summary>An inverse attribute, found by searching the entities that refer to this one.</summary>
@@ -44,12 +46,14 @@ namespace Xbim.Common.Metadata
             Order = attribute.Order;
             IsDerived = attribute.IsDerived;
             Indexed = attribute.Indexed;
+            IsOptional = attribute.Optional;
         }
         public PropertyInfo PropertyInfo { get; }
         public string Name => PropertyInfo.Name;
         public int Order { get; }
         public bool IsDerived { get; }
         public bool Indexed { get; }
+        public bool IsOptional { get; }
     }
 
     public class ExpressType

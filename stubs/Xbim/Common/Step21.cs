@@ -287,8 +287,10 @@ namespace Xbim.IO.Step21
             {
                 if (!first) output.Write(',');
                 first = false;
-                if (property.IsDerived) output.Write('*');
-                else WriteValue(property.PropertyInfo.GetValue(entity), property.PropertyInfo.PropertyType, output, metadata, map);
+                var value = property.PropertyInfo.GetValue(entity);
+                if (property.IsDerived || (property.IsOptional && value is IItemSet list && !list.Cast<object>().Any()))
+                    output.Write(property.IsDerived ? '*' : '$');
+                else WriteValue(value, property.PropertyInfo.PropertyType, output, metadata, map);
             }
             output.Write(");");
         }

@@ -92,7 +92,7 @@ namespace Xbim.Ifc4
         public IfcLabel? LongName { get { Activate(); return _longName; } set { SetValue(v => _longName = v, LongName, value, 6); } }
         [EntityAttribute(7)]
         public IfcLabel? Phase { get { Activate(); return _phase; } set { SetValue(v => _phase = v, Phase, value, 7); } }
-        [EntityAttribute(8)]
+        [EntityAttribute(8, Optional = true)]
         public IItemSet<IIfcRepresentationContext> RepresentationContexts { get { Activate(); return _representationContexts; } }
         [EntityAttribute(9)]
         public IIfcUnitAssignment UnitsInContext { get { Activate(); return _unitsInContext; } set { SetValue(v => _unitsInContext = v, UnitsInContext, value, 9); } }
@@ -194,9 +194,9 @@ namespace Xbim.Ifc4
             _refLongitude = new ItemSet<long>(this, 11);
         }
 
-        [EntityAttribute(10)]
+        [EntityAttribute(10, Optional = true)]
         public IItemSet<long> RefLatitude { get { Activate(); return _refLatitude; } }
-        [EntityAttribute(11)]
+        [EntityAttribute(11, Optional = true)]
         public IItemSet<long> RefLongitude { get { Activate(); return _refLongitude; } }
         [EntityAttribute(12)]
         public IfcLengthMeasure? RefElevation { get { Activate(); return _refElevation; } set { SetValue(v => _refElevation = v, RefElevation, value, 12); } }
