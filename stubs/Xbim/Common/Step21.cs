@@ -39,7 +39,6 @@ namespace Xbim.Common.Step21
             _name.TimeStamp = DateTime.Now.ToString("s", CultureInfo.InvariantCulture);
             _name.PreprocessorVersion = "Xbim replacement";
             _name.OriginatingSystem = "Xbim replacement";
-            if (model != null) _schema.Schemas.Add(model.SchemaVersion.ToString().ToUpperInvariant());
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

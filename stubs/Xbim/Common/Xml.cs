@@ -52,7 +52,7 @@ namespace Xbim.IO.Xml
         {
             ProgressStatus?.Invoke(0, "Reading ifcXML");
             var root = XDocument.Load(stream).Root;
-            var header = new StepFileHeader(StepFileHeader.HeaderCreationMode.LeaveEmpty, model);
+            var header = new StepFileHeader(StepFileHeader.HeaderCreationMode.InitWithXbimDefaults, model);
             foreach (var element in root.Elements())
             {
                 if (element.Name.LocalName == "header") ReadHeader(element, header.FileName);
@@ -64,14 +64,15 @@ namespace Xbim.IO.Xml
 
         private static void ReadHeader(XElement element, StepFileName name)
         {
-            string Value(string n) => element.Elements().FirstOrDefault(e => e.Name.LocalName == n)?.Value ?? "";
-            name.Name = Value("name");
-            name.TimeStamp = Value("time_stamp");
+            // values the document leaves out keep the header's defaults
+            string Value(string n, string fallback) => element.Elements().FirstOrDefault(e => e.Name.LocalName == n)?.Value ?? fallback;
+            name.Name = Value("name", name.Name);
+            name.TimeStamp = Value("time_stamp", name.TimeStamp);
             name.AuthorName = element.Elements().Where(e => e.Name.LocalName == "author").Select(e => e.Value).ToList();
             name.Organization = element.Elements().Where(e => e.Name.LocalName == "organization").Select(e => e.Value).ToList();
-            name.PreprocessorVersion = Value("preprocessor_version");
-            name.OriginatingSystem = Value("originating_system");
-            name.AuthorizationName = Value("authorization");
+            name.PreprocessorVersion = Value("preprocessor_version", name.PreprocessorVersion);
+            name.OriginatingSystem = Value("originating_system", name.OriginatingSystem);
+            name.AuthorizationName = Value("authorization", name.AuthorizationName);
         }
 
         private IPersistEntity ReadEntity(XElement element)
