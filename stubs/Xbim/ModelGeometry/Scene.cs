@@ -82,13 +82,6 @@ namespace Xbim.ModelGeometry.Scene
             return new XbimPoint3D(xyz[0], xyz[1], xyz[2]);
         }
 
-        private static XbimVector3D Direction(IIfcDirection direction, XbimVector3D fallback)
-        {
-            if (direction == null) return fallback;
-            var xyz = direction.DirectionRatios.Select(r => (double)r).Concat(new[] { 0.0, 0.0, 0.0 }).Take(3).ToArray();
-            return new XbimVector3D(xyz[0], xyz[1], xyz[2]).Normalized();
-        }
-
         /// <summary>The local placement, then the placements it is relative to, out to the world.</summary>
         private static XbimMatrix3D Placement(IIfcObjectPlacement placement)
         {
@@ -96,12 +89,9 @@ namespace Xbim.ModelGeometry.Scene
             var matrix = XbimMatrix3D.Identity;
             if (local.RelativePlacement is IIfcAxis2Placement3D axes)
             {
-                var z = Direction(axes.Axis, new XbimVector3D(0, 0, 1));
-                var x = Direction(axes.RefDirection, new XbimVector3D(1, 0, 0));
-                var y = z.CrossProduct(x).Normalized();
-                x = y.CrossProduct(z);
+                var p = axes.P;
                 var o = Point(axes.Location);
-                matrix = new XbimMatrix3D(x, y, z, new XbimVector3D(o.X, o.Y, o.Z));
+                matrix = new XbimMatrix3D(p[0], p[1], p[2], new XbimVector3D(o.X, o.Y, o.Z));
             }
             return XbimMatrix3D.Multiply(matrix, Placement(local.PlacementRelTo));
         }
