@@ -1101,8 +1101,7 @@ internal partial class Module1
 
     internal unsafe static bool AreEqualPointers(std.ou* _Left, std.ou* _Right)
     {
-        // Returns true when the two stored words differ, and false when they match.
-        return *(long*)_Left != *(long*)_Right;
+        return *(long*)_Left == *(long*)_Right;
     }
 
     internal unsafe static int* SelectLargerInt(int* _Left, int* _Right)
@@ -1150,9 +1149,7 @@ internal partial class Module1
 
     internal unsafe static std.ow* GetEndPointer(std.nx* self)
     {
-        // Reads the same first word as GetBeginPointer, so the begin and end pointers returned are
-        // equal.
-        return *(std.ow**)self;
+        return *(std.ow**)((byte*)self + 8);
     }
 
     internal unsafe static void ReleaseBuffer(std.nx* self)
