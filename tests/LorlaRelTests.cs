@@ -113,6 +113,7 @@ public class LorlaRelTests
         var pset = model.Instances.New<IfcPropertySet>(p => { p.Name = "Pset_Values"; p.HasProperties.Add(noValue); });
         model.Instances.New<IfcRelDefinesByProperties>(r => { r.RelatedObjects.Add(wall); r.RelatingPropertyDefinition = empty; });
         model.Instances.New<IfcRelDefinesByProperties>(r => { r.RelatedObjects.Add(wall); r.RelatingPropertyDefinition = pset; });
+        model.Instances.New<IfcRelDefinesByProperties>(r => { r.RelatedObjects.Add(wall); r.RelatingPropertyDefinition = model.Instances.New<IfcPropertySet>(); });
 
         var builder = new ModelBuilder();
         builder.Build(storey);
@@ -120,7 +121,7 @@ public class LorlaRelTests
         Assert.Equal(new[] { "IfcSlab", "IfcWall", "IfcBuildingStorey" }, builder.Project.Elements.Select(e => e.IfcType));
         var wallNode = builder.Project.Elements[1];
         Assert.Null(wallNode.Name);
-        Assert.Equal(new[] { "Pset_Empty:", "Pset_Values:NoValue=" },
+        Assert.Equal(new[] { "Pset_Empty:", "Pset_Values:NoValue=", ":" },
             wallNode.PropertySets.Select(p => p.SetName + ":" + string.Join(",", p.Properties.Select(v => v.Name + "=" + v.Value))));
 
         builder.Build(null);

@@ -132,7 +132,8 @@ namespace LorlaRel.IFC.Model
                             {
                                 ElementPropertySet ps = new ElementPropertySet();
 
-                                ps.SetName = propertySet.Name.Value.ToString();
+                                if (propertySet.Name != null)
+                                    ps.SetName = propertySet.Name.Value.ToString();
 
                                 // Other property kinds are skipped; a single value without a
                                 // nominal value is kept with an empty string so the property name

@@ -69,6 +69,8 @@ namespace LorlaRel.IFC.Reader
             try
             {
                 callback = _callback;
+                Close();
+                this.modelRect = XbimRect3D.Empty;
                 model = IfcStore.Open(_file, null, null, reportProgress);
 
                 var context = new Xbim3DModelContext(model);
@@ -130,7 +132,7 @@ namespace LorlaRel.IFC.Reader
 
         /// <summary>
         /// Requires a successful Open; the host receives pointers into memory this reader owns and
-        /// releases in Dispose.
+        /// releases in Dispose, or in the next Read.
         /// </summary>
         public int Read(ref long _wexsize, ref IntPtr _wexbuf, ref long _jsonsize, ref IntPtr _jsonbuf)
         {
@@ -150,6 +152,8 @@ namespace LorlaRel.IFC.Reader
                         
                         _wexsize = memstream.Length;
                         // The cast limits each buffer to int range, about 2 GB.
+                        if (wexBuffer != IntPtr.Zero)
+                            Marshal.FreeHGlobal(wexBuffer);
                         wexBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)_wexsize);
                         Marshal.Copy(memstream.ToArray(), 0, wexBuffer, (int)_wexsize);
 
@@ -170,6 +174,8 @@ namespace LorlaRel.IFC.Reader
                     // here.
                     builder.Export(jsonstream, this.modelRect);
                     _jsonsize = jsonstream.Length;
+                    if (jsonBuffer != IntPtr.Zero)
+                        Marshal.FreeHGlobal(jsonBuffer);
                     jsonBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)_jsonsize);                    
                     var jsonData = jsonstream.ToArray();
                     System.Runtime.InteropServices.Marshal.Copy(jsonData, 0, jsonBuffer, (int)_jsonsize);
