@@ -271,6 +271,9 @@ public class FileModelTests
         Assert.Equal(0.001, model.ModelFactors.LengthToMetresConversionFactor, 12);
         Assert.Equal(1.0, model.ModelFactors.AngleToRadiansConversionFactor);
         Assert.Equal(1.1e-5, model.ModelFactors.Precision, 12);
+        File.WriteAllText(sample.Path, File.ReadAllText(sample.Path).Replace("1.E-05", "1.E-04"));
+        using var coarser = new FileModel(sample.Path);
+        Assert.Equal(1.1e-4, coarser.ModelFactors.Precision, 12);
     }
 
     [Fact]

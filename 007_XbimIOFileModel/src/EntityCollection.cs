@@ -477,11 +477,13 @@ namespace Xbim.IO.FileModel
 
         internal bool SaveChanges()
         {
-            // Both change caches are cleared even when writing fails, so the returned flag is the
-            // only sign that changes were lost.
+            // Both change caches are kept when writing fails, so a later commit can write them.
             bool success = Index.WriteChanges(ModCache, _delCache.Values, _model.Header);
-            ModCache.Clear();
-            _delCache.Clear();
+            if (success)
+            {
+                ModCache.Clear();
+                _delCache.Clear();
+            }
             return success;
         }
 

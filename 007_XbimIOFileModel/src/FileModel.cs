@@ -108,8 +108,10 @@ namespace Xbim.IO.FileModel
             }
             catch (Exception e)
             {
-                // cleanup if any error occurs - dispose of the stream
+                // cleanup if any error occurs - dispose of the stream and the extracted file
                 file?.Dispose();
+                if (_tempFile != null)
+                    File.Delete(_tempFile);
                 Logger?.LogError(LogEventIds.ParserFailure, e, "Failed to initialize the model from the file."); 
                 throw;
             }
@@ -892,10 +894,10 @@ namespace Xbim.IO.FileModel
                 cntRiFactor = gc.Precision.Value;
                 break;
             }
-            // Any precision coarser than 1e-8 is discarded in favour of the 1e-5 default, so only
-            // very fine declared precisions survive. Together with the next line the kept value
-            // lies in [1e-7, 1e-8] or equals 1e-5, before the 10% margin is added.
-            if (cntRiFactor > 1.0e-8)
+            // A precision finer than 1e-8 (such as 0) is discarded in favour of the 1e-5 default.
+            // Together with the next line the kept value is at least 1e-7, before the 10% margin
+            // is added.
+            if (cntRiFactor < 1.0e-8)
             {
                 cntRiFactor = 1.0e-5;
             }
