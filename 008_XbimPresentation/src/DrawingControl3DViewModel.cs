@@ -252,7 +252,7 @@ namespace Xbim.Presentation
             }
         }
 
-        private LightingModes _lightingMode = LightingModes.Normal;
+        private LightingModes _lightingMode;
         public LightingModes LightingMode
         {
             get { return _lightingMode; }
@@ -411,6 +411,7 @@ namespace Xbim.Presentation
         }
 
         private List<IfcProductMeshGeometryFragment3D> _transparentIfcProductMeshGeometryFragments3D;
+        private EventHandler _cameraChanged;
 
         public DrawingControl3DViewModel(string title, string subTitle, BackendRendererViewport3DX viewport, Vector3D cameraUpDirection) 
             : this(title, subTitle, viewport, CameraDefaultPosition, CameraDefaultLookAt, cameraUpDirection, 1.0, 5000.0, 61)
@@ -423,8 +424,8 @@ namespace Xbim.Presentation
             // all read it.
             SetupViewport(title, subTitle, viewport);
             SetCameraInfo(defaultCameraPosition, defaultCameraLookDirection, defaultCameraUpDirection, defaultCameraNearPlaneDistance, defaultCameraFarPlaneDistance, defaultCameraFieldOfView);
-            // Tracks only fragments that are already in Viewport.Renderables at construction and
-            // have OriginalAlpha below 1.
+            // Tracks the fragments with OriginalAlpha below 1 that are already in
+            // Viewport.Renderables at construction; AddIfcProducts adds those of later products.
             _transparentIfcProductMeshGeometryFragments3D = Viewport.Renderables.AsParallel().OfType<IfcProductMeshGeometry3D>().
                                                                SelectMany(p => p.Children.OfType<IfcProductMeshGeometryFragment3D>()).Where(f => f.OriginalAlpha < 1.0f).ToList();
             SetupScene();
@@ -539,7 +540,10 @@ namespace Xbim.Presentation
 
             // Keeps DistanceFromCamera current for every tracked transparent fragment on each
             // camera change. The distance is measured from the fragment's bounding sphere centre.
-            Camera.Changed += (s, e) => { _transparentIfcProductMeshGeometryFragments3D?.ForEach(f => f.DistanceFromCamera = f.BoundsSphereWithTransform.Center.ToPoint3D().EuclideanDistanceTo(Camera.Position)); };
+            // The handler is added once, however often the scene is set up again.
+            Camera.Changed -= _cameraChanged;
+            _cameraChanged = (s, e) => { _transparentIfcProductMeshGeometryFragments3D?.ForEach(f => f.DistanceFromCamera = f.BoundsSphereWithTransform.Center.ToPoint3D().EuclideanDistanceTo(Camera.Position)); };
+            Camera.Changed += _cameraChanged;
 
             SetCameraInfo(defaultCameraPosition, defaultCameraLookDirection, defaultCameraUpDirection, defaultCameraNearPlaneDistance, defaultCameraFarPlaneDistance, defaultCameraFieldOfView);
         }
@@ -848,6 +852,7 @@ namespace Xbim.Presentation
                     mesh3D.IsRendering = SpacesVisibility;
                 }
                 SceneGeometry.Add(mesh3D);
+                _transparentIfcProductMeshGeometryFragments3D.AddRange(mesh3D.Children.OfType<IfcProductMeshGeometryFragment3D>().Where(f => f.OriginalAlpha < 1.0f));
                 Viewport.Items.Add(mesh3D);
                 mesh3D.Attach(Viewport.RenderHost);
                 // Each entity label maps to its mesh. Dictionary.Add throws on a label that is
@@ -1711,7 +1716,7 @@ namespace Xbim.Presentation
             {
                 Geometry = new BillboardSingleText3D()
                 {
-                    BackgroundColor = new SharpDX.Color4(Color.White.R, Color.White.G, Color.White.B, (float)0.75f),
+                    BackgroundColor = new SharpDX.Color4(Color.White.R / 255f, Color.White.G / 255f, Color.White.B / 255f, (float)0.75f),
                     TextInfo = new TextInfo(text, v),
                     FontColor = System.Windows.Media.Colors.Black.ToColor4()
                 },

@@ -20,5 +20,10 @@ namespace Xbim.Presentation
         /// The device view of the text texture, made when the label is drawn on a device.
         /// </summary>
         public ShaderResourceView BillboardTextureView { get; protected set; }
+
+        /// <summary>
+        /// The device view of the alpha texture, made with the text texture's view.
+        /// </summary>
+        public ShaderResourceView BillboardAlphaTextureView { get; protected set; }
     }
 }

@@ -49,7 +49,7 @@ namespace Xbim.Presentation
             IfcEntities = ifcEntities;
             Storey = storey;
             Elevation = Storey?.Elevation ?? 0;
-            var entity = ifcEntities as IIfcProduct;
+            var entity = ifcEntities.FirstOrDefault() as IIfcProduct;
             if (entity != null)
             {
                 // IfcEntityMetaInfo is a struct field, so Name can be assigned in place. This

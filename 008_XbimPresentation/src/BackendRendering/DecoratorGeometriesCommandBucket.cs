@@ -179,10 +179,10 @@ namespace Xbim.Presentation.BackendRendering
                     break;
             }
 
-            // The alpha texture slot is bound with the same texture view as the main texture, and
-            // only when an alpha texture exists. The flag set just before it is always written, so
-            // the shader can tell which case applies.
-            var setShaderProgramResourceVariableValueByNameCommand2 = new SetShaderProgramResourceVariableValueByNameCommand { ShouldExecute = hasAlphaTexture, VariableName = "billboardAlphaTexture", VariableValue = decoratorGeometry.BillboardTextureView, Next = setShaderProgramPassByNameCommand };
+            // The alpha texture slot is bound with the alpha texture view, and only when an alpha
+            // texture exists. The flag set just before it is always written, so the shader can tell
+            // which case applies.
+            var setShaderProgramResourceVariableValueByNameCommand2 = new SetShaderProgramResourceVariableValueByNameCommand { ShouldExecute = hasAlphaTexture, VariableName = "billboardAlphaTexture", VariableValue = decoratorGeometry.BillboardAlphaTextureView, Next = setShaderProgramPassByNameCommand };
             var setShaderProgramBoolVariableValueByNameCommand2 = new SetShaderProgramBoolVariableValueByNameCommand { VariableName = "bHasAlphaTexture", VariableValue = hasAlphaTexture, Next = setShaderProgramResourceVariableValueByNameCommand2 };
             var setShaderProgramResourceVariableValueByNameCommand = new SetShaderProgramResourceVariableValueByNameCommand { ShouldExecute = hasTexture, VariableName = "billboardTexture", VariableValue = decoratorGeometry.BillboardTextureView, Next = setShaderProgramBoolVariableValueByNameCommand2 };
             var setShaderProgramBoolVariableValueByNameCommand = new SetShaderProgramBoolVariableValueByNameCommand { VariableName = "bHasTexture", VariableValue = hasTexture, Next = setShaderProgramResourceVariableValueByNameCommand };

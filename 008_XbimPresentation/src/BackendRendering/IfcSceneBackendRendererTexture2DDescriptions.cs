@@ -50,7 +50,7 @@ namespace Xbim.Presentation.BackendRendering
             MipLevels = 1,
             SampleDescription = SampleDescription,
             Usage = ResourceUsage.Default,
-            OptionFlags = ResourceOptionFlags.ResourceClamp,
+            OptionFlags = ResourceOptionFlags.None,
             CpuAccessFlags = CpuAccessFlags.None,
             ArraySize = 1
         };

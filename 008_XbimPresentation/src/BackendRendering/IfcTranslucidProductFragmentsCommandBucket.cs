@@ -41,10 +41,11 @@ namespace Xbim.Presentation.BackendRendering
         /// <inheritdoc />
         public override ICollection<KeyValuePair<IfcTranslucidProductFragmentsKey, ICommand>> Sort(ICollection<KeyValuePair<IfcTranslucidProductFragmentsKey, ICommand>> unorderedCommands)
         {
-            // Ascending order draws the nearest fragment first and the farthest last; OrderBy is
-            // stable, so fragments at equal distance keep their incoming order.
+            // Descending order draws the farthest fragment first and the nearest last, so blending
+            // works back to front; the sort is stable, so fragments at equal distance keep their
+            // incoming order.
             return unorderedCommands
-                .OrderBy(c => c.Key.DistanceFromCamera)
+                .OrderByDescending(c => c.Key.DistanceFromCamera)
                 .ToList();
         }
 

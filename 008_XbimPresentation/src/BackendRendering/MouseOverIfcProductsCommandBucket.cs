@@ -56,7 +56,7 @@ namespace Xbim.Presentation.BackendRendering
             if (previousCommandKey.ModelMatrix != currentCommandKey.ModelMatrix | forceChangeOnAllPipelineStates)
                 BackendDispatch.SetShaderProgramMatrixVariableValue(
                     renderContext.Canvas.EffectsManager.GetEffect(renderer.RenderTechnique),
-                    "mWorld", currentCommandKey.ModelMatrix * renderContext.WorldMatrix);
+                    "mWorld", currentCommandKey.ModelMatrix);
 
             if (previousCommandKey.InputLayout != currentCommandKey.InputLayout | forceChangeOnAllPipelineStates)
                 BackendDispatch.SetInputLayout(renderContext.DeviceContext.Device.ImmediateContext,
@@ -70,7 +70,7 @@ namespace Xbim.Presentation.BackendRendering
                 BackendDispatch.SetPrimitiveTopology(renderContext.DeviceContext.Device.ImmediateContext,
                     currentCommandKey.PrimitiveTopology);
 
-            if (previousCommandKey.ModelMatrix != currentCommandKey.ModelMatrix | forceChangeOnAllPipelineStates)
+            if (previousCommandKey.binaryTextureColor != currentCommandKey.binaryTextureColor | forceChangeOnAllPipelineStates)
                 BackendDispatch.SetShaderProgramVariableValue(
                     renderContext.Canvas.EffectsManager.GetEffect(renderer.RenderTechnique),
                     "binaryTextureColor", currentCommandKey.binaryTextureColor);
@@ -176,7 +176,7 @@ namespace Xbim.Presentation.BackendRendering
         /// </summary>
         public float[] GetCentroid()
         {
-            var mergedBounds = new BoundingBox();
+            var mergedBounds = productsBounds.Values.SelectMany(b => b).FirstOrDefault();
             foreach (var bounds in productsBounds)
             {
                 for (int i = 0; i < bounds.Value.Count; i++)
@@ -193,12 +193,14 @@ namespace Xbim.Presentation.BackendRendering
         }
 
         /// <summary>
-        /// Empties the command list and its index map together so they stay consistent.
+        /// Empties the command list, its index map and the product bounds together so they stay
+        /// consistent.
         /// </summary>
         public override void Clear()
         {
             _commandsIndices?.Clear();
             Commands?.Clear();
+            productsBounds?.Clear();
         }
     }
 }

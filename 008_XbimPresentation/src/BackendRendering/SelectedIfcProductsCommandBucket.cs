@@ -54,7 +54,7 @@ namespace Xbim.Presentation.BackendRendering
             {
                 BackendDispatch.SetShaderProgramMatrixVariableValue(
                     renderContext.Canvas.EffectsManager.GetEffect(renderer.RenderTechnique), "mWorld",
-                    currentCommandKey.ModelMatrix * renderContext.WorldMatrix);
+                    currentCommandKey.ModelMatrix);
             }
 
             if (!(previousCommandKey.InputLayout == currentCommandKey.InputLayout) | forceChangeOnAllPipelineStates)
@@ -72,9 +72,8 @@ namespace Xbim.Presentation.BackendRendering
                 BackendDispatch.SetPrimitiveTopology(renderContext.DeviceContext.Device.ImmediateContext, currentCommandKey.PrimitiveTopology);
             }
 
-            // binaryTextureColor is set only when the model matrix differs or a change is forced,
-            // not when the color alone differs.
-            if (previousCommandKey.ModelMatrix != currentCommandKey.ModelMatrix | forceChangeOnAllPipelineStates)
+            // binaryTextureColor is set only when the color differs or a change is forced.
+            if (previousCommandKey.binaryTextureColor != currentCommandKey.binaryTextureColor | forceChangeOnAllPipelineStates)
             {
                 BackendDispatch.SetShaderProgramVariableValue(
                     renderContext.Canvas.EffectsManager.GetEffect(renderer.RenderTechnique), "binaryTextureColor", currentCommandKey.binaryTextureColor);
