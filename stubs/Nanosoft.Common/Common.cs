@@ -1,4 +1,4 @@
-// Replacement for the parts of Nanosoft.Common that 002_Primitives uses (not served by NuGet here):
+// Replacement for the parts of Nanosoft.Common that Primitives uses (not served by NuGet here):
 // the Position3D value type and the Guard.ThrowIf.Argument.IsNull check. Written from how Mesh calls them.
 using System;
 
