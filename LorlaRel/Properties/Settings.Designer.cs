@@ -4,9 +4,9 @@ namespace LorlaRel.Properties {
 	[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
 	internal class Settings : global::System.Configuration.ApplicationSettingsBase {
 		
-		private static object fDefaultInstance;
+		private static Settings fDefaultInstance;
 		
-		public static object Default {
+		public static Settings Default {
 			get {
 				if (fDefaultInstance == null) {
 					fDefaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));

@@ -116,13 +116,13 @@ namespace LorlaRel.IFC.Model
             e.IfcType = _obj.GetType().Name;
             e.Guid = _obj.GlobalId.ToString();
 
-            var eIsObject = _obj as IIfcObject;
+            var ifcObject = _obj as IIfcObject;
 
             // Only objects (not type definitions) carry IsDefinedBy, so anything else stops after
             // the identity fields.
-            if (eIsObject == null) return;
-            if (eIsObject.IsDefinedBy != null)
-                foreach (var definition in eIsObject.IsDefinedBy)
+            if (ifcObject == null) return;
+            if (ifcObject.IsDefinedBy != null)
+                foreach (var definition in ifcObject.IsDefinedBy)
                     if (definition.RelatingPropertyDefinition.PropertySetDefinitions != null)
                         foreach (var propertyDef in definition.RelatingPropertyDefinition.PropertySetDefinitions)
                         {
@@ -161,12 +161,12 @@ namespace LorlaRel.IFC.Model
 
             buildAttributes(o, e);
 
-            var eIsSpatial = o as IIfcSpatialStructureElement;
-            if (eIsSpatial != null)
+            var spatialElement = o as IIfcSpatialStructureElement;
+            if (spatialElement != null)
             {
                 // Contained products are added first, so after sorting they precede any decomposed
                 // children appended below.
-                var ContainedProducts = eIsSpatial.ContainsElements.SelectMany(rel => rel.RelatedElements);
+                var ContainedProducts = spatialElement.ContainsElements.SelectMany(rel => rel.RelatedElements);
                 if (ContainedProducts != null)
                     foreach (var product in ContainedProducts)
                     {
@@ -179,8 +179,7 @@ namespace LorlaRel.IFC.Model
                 if ( e.Elements.Count > 0 )
                     e.Elements.Sort(delegate (Element el1, Element el2)
                     {
-                        int lastCMP = el1.IfcType.CompareTo(el2.IfcType);
-                        return lastCMP;
+                        return el1.IfcType.CompareTo(el2.IfcType);
                     });
             }
 

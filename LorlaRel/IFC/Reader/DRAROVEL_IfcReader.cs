@@ -84,12 +84,12 @@ namespace LorlaRel.IFC.Reader
                     {
                         // Each shape's box is moved into world space before the union; the seed is
                         // Empty so a product without shapes adds nothing.
-                        var totalRe = context.ShapeInstancesOf(p).Select(s => Xbim.Common.Geometry.XbimRect3D.TransformBy(s.BoundingBox, s.Transformation)).Aggregate(Xbim.Common.Geometry.XbimRect3D.Empty, (last, current) =>
+                        var productRect = context.ShapeInstancesOf(p).Select(s => XbimRect3D.TransformBy(s.BoundingBox, s.Transformation)).Aggregate(XbimRect3D.Empty, (last, current) =>
                         {
                             last.Union(current);
                             return last;
                         });
-                        this.modelRect.Union(totalRe);
+                        this.modelRect.Union(productRect);
                     }
 
                 // The geometry is later shifted by minus the centre so that it sits around the
@@ -97,11 +97,7 @@ namespace LorlaRel.IFC.Reader
                 // -3).
                 var center = this.modelRect.Centroid();
 
-                var x = -1.0 * center.X;
-                var y = -1.0 * center.Y;
-                var z = -1.0 * center.Z;
-
-                this.modelTranslation = new XbimVector3D(x, y, z);
+                this.modelTranslation = new XbimVector3D(-center.X, -center.Y, -center.Z);
             }
             catch(Exception e)
             {
@@ -154,7 +150,7 @@ namespace LorlaRel.IFC.Reader
                         // The cast limits each buffer to int range, about 2 GB.
                         if (wexBuffer != IntPtr.Zero)
                             Marshal.FreeHGlobal(wexBuffer);
-                        wexBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)_wexsize);
+                        wexBuffer = Marshal.AllocHGlobal((int)_wexsize);
                         Marshal.Copy(memstream.ToArray(), 0, wexBuffer, (int)_wexsize);
 
                         _wexbuf = wexBuffer;
@@ -165,7 +161,7 @@ namespace LorlaRel.IFC.Reader
                 // The first project found becomes the JSON root.
                 var project = model.Instances.OfType<IIfcProject>().FirstOrDefault();               
 
-                var builder = new LorlaRel.IFC.Model.ModelBuilder();
+                var builder = new ModelBuilder();
                 builder.Build(project);
 
                 using (MemoryStream jsonstream = new MemoryStream())
@@ -176,9 +172,8 @@ namespace LorlaRel.IFC.Reader
                     _jsonsize = jsonstream.Length;
                     if (jsonBuffer != IntPtr.Zero)
                         Marshal.FreeHGlobal(jsonBuffer);
-                    jsonBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)_jsonsize);                    
-                    var jsonData = jsonstream.ToArray();
-                    System.Runtime.InteropServices.Marshal.Copy(jsonData, 0, jsonBuffer, (int)_jsonsize);
+                    jsonBuffer = Marshal.AllocHGlobal((int)_jsonsize);                    
+                    Marshal.Copy(jsonstream.ToArray(), 0, jsonBuffer, (int)_jsonsize);
                     _jsonbuf = jsonBuffer;
 
                     jsonstream.Close();
