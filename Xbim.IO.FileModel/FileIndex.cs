@@ -171,7 +171,7 @@ namespace Xbim.IO.FileModel
                                     maxLabel = label;
                                 // Offsets are stored as int, so files beyond int.MaxValue bytes
                                 // cannot be indexed.
-                                var position1 = (int)scanner.Position; // casting define supported model limits
+                                var entityStart = (int)scanner.Position; // casting define supported model limits
 
                                 var typeName = scanner.Type;
                                 eType = _metadata.ExpressType(typeName);
@@ -195,13 +195,13 @@ namespace Xbim.IO.FileModel
                                 if (record.Label != -1)
                                 {
                                     // do the cleanup
-                                    action(position1 - 1);
+                                    action(entityStart - 1);
                                     Logger?.LogDebug("Encountered unfinished entity. Using data available.");
                                 }
 
 
                                 record = new FileIndexRecord {
-                                    Label = label, Offset = position1, TypeId = eType.TypeId,
+                                    Label = label, Offset = entityStart, TypeId = eType.TypeId,
                                     DataOffset = scanner.EntityDataOffset
                                 };
 
@@ -265,13 +265,13 @@ namespace Xbim.IO.FileModel
                     var done = false;
                     // The consumer runs at the same time as the scan; records reach the index or
                     // output only in whole partitions.
-                    foreach (var partition1 in queue.GetConsumingEnumerable())
+                    foreach (var queuedPartition in queue.GetConsumingEnumerable())
                     {
                         if(done)
                             // some other problem 
                             break;
 
-                        foreach (var fileIndexRecord in partition1)
+                        foreach (var fileIndexRecord in queuedPartition)
                         {
                             // write till we meet a dummy
                             if (fileIndexRecord.Label == -1 || source.IsCancellationRequested)
@@ -291,13 +291,13 @@ namespace Xbim.IO.FileModel
                 {
                     // request to just build the index
                     var done = false;
-                    foreach (var partition1 in queue.GetConsumingEnumerable())
+                    foreach (var queuedPartition in queue.GetConsumingEnumerable())
                     {
                         if (done)
                             // some other problem 
                             break;
 
-                        foreach (var fileIndexRecord in partition1)
+                        foreach (var fileIndexRecord in queuedPartition)
                         {
                             // add till we meet a dummy
                             if (fileIndexRecord.Label == -1 || source.IsCancellationRequested)

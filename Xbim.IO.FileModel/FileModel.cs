@@ -35,7 +35,7 @@ namespace Xbim.IO.FileModel
     /// </summary>
     public class FileModel : IModel
     {
-        internal EntityCollection InstacesInternal => _instances;
+        internal EntityCollection InstancesInternal => _instances;
 
         public int LastLabel => _instances.LastLabel;
 
@@ -44,7 +44,7 @@ namespace Xbim.IO.FileModel
         private readonly HashSet<IModelError> _errors = new HashSet<IModelError>();
 
         // it is important that the reference here is weak. That way the reference doesn't keep the object alive
-        // as soon as the model is out of scope, this field doesn't hold IInvestCache object anymore and therefore allows its purge
+        // as soon as the model is out of scope, this field doesn't hold IInverseCache object anymore and therefore allows its purge
         private readonly Dictionary<Type, int> _activationDepths = new Dictionary<Type, int>();
         private WeakReference<IInverseCache> _inverseCacheReference;
         private WeakReference<EntityCache> _entityCacheReference;
@@ -605,8 +605,8 @@ namespace Xbim.IO.FileModel
             get
             {
                 if (_activationCounterReference == null) return null;
-                ActivationCounter tmp;
-                return _activationCounterReference.TryGetTarget(out tmp) ? tmp : null;
+                ActivationCounter counter;
+                return _activationCounterReference.TryGetTarget(out counter) ? counter : null;
             }
             set 
             {
@@ -625,7 +625,7 @@ namespace Xbim.IO.FileModel
         /// <returns></returns>
         private static Stream GetZipContent(string path, out string temp)
         {
-            using (var archive = new System.IO.Compression.ZipArchive(File.OpenRead(path), System.IO.Compression.ZipArchiveMode.Read))
+            using (var archive = new ZipArchive(File.OpenRead(path), ZipArchiveMode.Read))
             {
                 var entries = archive.Entries;
                 var entry = entries.FirstOrDefault(e => 
@@ -738,7 +738,7 @@ namespace Xbim.IO.FileModel
 
         internal static ExpressMetaData GetMetadata(XbimSchemaVersion version)
         {
-            return ExpressMetaData.GetMetadata(System.Reflection.IntrospectionExtensions.GetTypeInfo(GetEntityFactory(version).GetType()).Module);
+            return ExpressMetaData.GetMetadata(GetEntityFactory(version).GetType().GetTypeInfo().Module);
         }
 
         internal static XbimSchemaVersion GetVersion(string schema)
@@ -827,7 +827,7 @@ namespace Xbim.IO.FileModel
             // start with defaults
             double angleFactor = 1;
             double lengthFactor = 1;
-            double cntRiFactor = 1e-5;
+            double precision = 1e-5;
 
             // get angle and length unit factors
             var assignment = Instances.OfType<IIfcUnitAssignment>().FirstOrDefault();
@@ -882,7 +882,7 @@ namespace Xbim.IO.FileModel
 
             //get the conversion resolution
             var gcs = Instances.OfType<IIfcGeometricRepresentationContext>();
-            cntRiFactor = 1.0e-5;
+            precision = 1.0e-5;
             // Only the first top-level context whose ContextType equals "model" (case-insensitive)
             // and that has a precision is used. Subcontexts and other context types never
             // contribute. If none match, the 1e-5 default is kept.
@@ -891,21 +891,21 @@ namespace Xbim.IO.FileModel
                 .Where(gc => gc.Precision.HasValue))
             {
                 if (gc.Precision == null) break;
-                cntRiFactor = gc.Precision.Value;
+                precision = gc.Precision.Value;
                 break;
             }
             // A precision finer than 1e-8 (such as 0) is discarded in favour of the 1e-5 default.
             // Together with the next line the kept value is at least 1e-7, before the 10% margin
             // is added.
-            if (cntRiFactor < 1.0e-8)
+            if (precision < 1.0e-8)
             {
-                cntRiFactor = 1.0e-5;
+                precision = 1.0e-5;
             }
 
-            cntRiFactor = Math.Max(cntRiFactor, 1e-7);
+            precision = Math.Max(precision, 1e-7);
             // The 10% margin widens the tolerance slightly. For example, the default 1e-5 becomes
             // 1.1e-5, and the 1e-7 floor becomes 1.1e-7.
-            cntRiFactor = cntRiFactor * 1.1; //make it 10% bigger to allow for rounding errors
+            precision = precision * 1.1; //make it 10% bigger to allow for rounding errors
 
             // test for arrs/radian mix up in MagiCAD producing trimmed curves with trim parameters set to parameter values of 360 or 57 see bug review 2343
             if (Math.Abs(angleFactor - 1) < 1e-10) //angle factor is 1
@@ -925,7 +925,7 @@ namespace Xbim.IO.FileModel
             }
 
             // set factors
-            ModelFactors.Initialise(angleFactor, lengthFactor, cntRiFactor);
+            ModelFactors.Initialise(angleFactor, lengthFactor, precision);
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace Xbim.IO.FileModel
 
                             // string may be encoded with 2 apostrophes per one apostrophe
                             // this is an escape we have to ignore and continue
-                            c = (int)Data.ReadByte();
+                            c = Data.ReadByte();
                             // One quote followed by any other byte closes the string. That byte
                             // stays in c and is checked by the label, header and bracket tests
                             // below, so it is not lost.
@@ -358,7 +358,7 @@ namespace Xbim.IO.FileModel
             var res = 0;
             for (var i = 0; i < length; i++)
             {
-                var k = _intBuffer[i] - (int)'0';
+                var k = _intBuffer[i] - '0';
                 res = res*10 + k;
             }
             return res;

@@ -34,7 +34,7 @@ namespace Xbim.IO.FileModel
                 throw new Exception("Transaction closed already");
 
             // if this do not return true then it was not persisted for any reason
-            if (!_model.InstacesInternal.SaveChanges())
+            if (!_model.InstancesInternal.SaveChanges())
                 throw new XbimException("Transaction couldn't be persisted."); 
 
             Finish();
@@ -72,7 +72,7 @@ namespace Xbim.IO.FileModel
                 // new and modified entities go to the change cache, which Commit writes to the file
                 if (changeType == ChangeType.New || changeType == ChangeType.Modified)
                     foreach (var e in entities)
-                        _model.InstacesInternal.ModCache.TryAdd(e.EntityLabel, e);
+                        _model.InstancesInternal.ModCache.TryAdd(e.EntityLabel, e);
 
                 // Finish any post-change action to all entities
                 foreach (var e in entities)
@@ -98,7 +98,7 @@ namespace Xbim.IO.FileModel
                 
                 // new and modified entities go to the change cache, which Commit writes to the file
                 if (changeType == ChangeType.New || changeType == ChangeType.Modified)
-                    _model.InstacesInternal.ModCache.TryAdd(entity.EntityLabel, entity);
+                    _model.InstancesInternal.ModCache.TryAdd(entity.EntityLabel, entity);
 
                 // Finish any post-change action
                 EntityChanged?.Invoke(entity, changeType, propertyOrder);

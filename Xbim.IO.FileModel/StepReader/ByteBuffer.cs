@@ -67,7 +67,7 @@ namespace Xbim.IO.FileModel.StepReader
             var res = 0;
             for (var i = begin + 1; i < limit; i++)
             {
-                var k = _data[i] - (int)'0';
+                var k = _data[i] - '0';
                 if (k > -1 && k < 10)
                     res = res*10 + k;
             }
