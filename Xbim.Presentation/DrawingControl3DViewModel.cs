@@ -693,9 +693,8 @@ namespace Xbim.Presentation
             {
                 Viewport.Items.Add(decoratorGeometry);
                 decoratorGeometry.Attach(Viewport.RenderHost);
-                // The cast requires every item to be an ExposedMaterialGeometryModel3D.
-                IfcSceneBackendRenderer.AddDecoratorGeometry(Viewport, Viewport.RenderContext, (ExposedMaterialGeometryModel3D)decoratorGeometry);
-                _decoratorGeometries[DecoratorGeometryTypes.Setback].Add((ExposedMaterialGeometryModel3D)decoratorGeometry);
+                IfcSceneBackendRenderer.AddDecoratorGeometry(Viewport, Viewport.RenderContext, decoratorGeometry);
+                _decoratorGeometries[DecoratorGeometryTypes.Setback].Add(decoratorGeometry);
             }
         }
 
@@ -727,8 +726,8 @@ namespace Xbim.Presentation
             {
                 Viewport.Items.Add(decoratorGeometry);
                 decoratorGeometry.Attach(Viewport.RenderHost);
-                IfcSceneBackendRenderer.AddDecoratorGeometry(Viewport, Viewport.RenderContext, (ExposedMaterialGeometryModel3D)decoratorGeometry);
-                _decoratorGeometries[DecoratorGeometryTypes.Confrontings].Add((ExposedMaterialGeometryModel3D)decoratorGeometry);
+                IfcSceneBackendRenderer.AddDecoratorGeometry(Viewport, Viewport.RenderContext, decoratorGeometry);
+                _decoratorGeometries[DecoratorGeometryTypes.Confrontings].Add(decoratorGeometry);
             }
         }
 
@@ -954,7 +953,7 @@ namespace Xbim.Presentation
             }
         }
 
-        public void SetupFrontlet(IEnumerable<HoverableGeometryModel3D> testadaGeometry, TranslateTransform3D transform = null, bool deleteContent = false)
+        public void SetupFrontlet(IEnumerable<HoverableGeometryModel3D> frontletGeometry, TranslateTransform3D transform = null, bool deleteContent = false)
         {
             if (!_decoratorGeometries.ContainsKey(DecoratorGeometryTypes.Frontlet))
                 _decoratorGeometries.Add(DecoratorGeometryTypes.Frontlet, new List<ExposedMaterialGeometryModel3D>());
@@ -970,12 +969,12 @@ namespace Xbim.Presentation
                 _decoratorGeometries[DecoratorGeometryTypes.Frontlet].Clear();
             }
 
-            foreach (var decoratorGeometry in testadaGeometry)
+            foreach (var decoratorGeometry in frontletGeometry)
             {
                 Viewport.Items.Add(decoratorGeometry);
                 decoratorGeometry.Attach(Viewport.RenderHost);
-                IfcSceneBackendRenderer.AddDecoratorGeometry(Viewport, Viewport.RenderContext, (ExposedMaterialGeometryModel3D)decoratorGeometry);
-                _decoratorGeometries[DecoratorGeometryTypes.Frontlet].Add((ExposedMaterialGeometryModel3D)decoratorGeometry);
+                IfcSceneBackendRenderer.AddDecoratorGeometry(Viewport, Viewport.RenderContext, decoratorGeometry);
+                _decoratorGeometries[DecoratorGeometryTypes.Frontlet].Add(decoratorGeometry);
             }
         }
 
@@ -1516,7 +1515,7 @@ namespace Xbim.Presentation
 
         public void SetIfcSpacesVisibility(bool visibility = false, bool fromClick = true)
         {
-            SetIfcProductsVisibility(visibility, privateIfcSpace => privateIfcSpace.IfcEntities.Any(p => (p is IIfcSpace)), fromClick);
+            SetIfcProductsVisibility(visibility, mesh => mesh.IfcEntities.Any(p => (p is IIfcSpace)), fromClick);
         }
 
         public void SetSelectedMesasures(DrawingControl3D.ProductGeometryMeasures geometryMeasures)
@@ -1580,11 +1579,11 @@ namespace Xbim.Presentation
                 if (!SelectedItens.Any(e => e.GUID == entity.GUID))
                 {
                     SelectedItens.Add(entity);
-                    if (entity is IfcProductMeshGeometry3D seletectedMeshGeomtry)
+                    if (entity is IfcProductMeshGeometry3D selectedMeshGeometry)
                     {
-                        seletectedMeshGeomtry.SetSelected(true);
-                        IfcSceneBackendRenderer?.AddSelectedIfcProduct(Viewport, Viewport.RenderContext, seletectedMeshGeomtry);
-                        BlueprintBackendRenderer?.AddSelectedIfcProduct(Viewport, Viewport.RenderContext, seletectedMeshGeomtry);
+                        selectedMeshGeometry.SetSelected(true);
+                        IfcSceneBackendRenderer?.AddSelectedIfcProduct(Viewport, Viewport.RenderContext, selectedMeshGeometry);
+                        BlueprintBackendRenderer?.AddSelectedIfcProduct(Viewport, Viewport.RenderContext, selectedMeshGeometry);
                     }
                     else if (entity is HoverableGeometryModel3D decoratorGeometry)
                     {
@@ -1596,12 +1595,12 @@ namespace Xbim.Presentation
                         if (decoratorGeometry.Poly != null)
                         {
                             var area = Zalvavio.ComputationalGeometry.Projection2D.GetPolygonsGrossArea(decoratorGeometry.Poly.Select(p => p.Select(p2 => new System.Windows.Point(p2.X, p2.Y)).ToArray()));
-                            var area2Text = $"Área: { area:N2}m²";
+                            var areaText = $"Área: { area:N2}m²";
                             if (area < 0)
                             {
-                                area2Text = $"Área: { area:N2}m²\n(Vazio)";
+                                areaText = $"Área: { area:N2}m²\n(Vazio)";
                             }
-                            AddGeometryBillboard(entity, area2Text);
+                            AddGeometryBillboard(entity, areaText);
                         }
                     }
                 }
@@ -1716,7 +1715,7 @@ namespace Xbim.Presentation
             {
                 Geometry = new BillboardSingleText3D()
                 {
-                    BackgroundColor = new SharpDX.Color4(Color.White.R / 255f, Color.White.G / 255f, Color.White.B / 255f, (float)0.75f),
+                    BackgroundColor = new SharpDX.Color4(Color.White.R / 255f, Color.White.G / 255f, Color.White.B / 255f, 0.75f),
                     TextInfo = new TextInfo(text, v),
                     FontColor = System.Windows.Media.Colors.Black.ToColor4()
                 },

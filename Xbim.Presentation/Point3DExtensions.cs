@@ -13,11 +13,7 @@ namespace Xbim.Presentation
         {
             // Narrowing double to float keeps about seven significant digits, so large coordinates
             // are rounded.
-            float x = (float)point.X;
-            float y = (float)point.Y;
-            float z = (float)point.Z;
-
-            return new Vector3(x, y, z);
+            return new Vector3((float)point.X, (float)point.Y, (float)point.Z);
         }
     }
 }

@@ -65,9 +65,9 @@ namespace Xbim.Presentation.Extensions
                     var year = 2000 + Convert.ToInt32(fileVerParts[2].Substring(0, 2));
                     var month = Convert.ToInt32(fileVerParts[2].Substring(2, 2));
                     var day = Convert.ToInt32(fileVerParts[3].Substring(0, 2));
-                    var minutes2 = Convert.ToInt32(fileVerParts[3].Substring(2)) * 2;
-                    var minutes = minutes2 % 60;
-                    var hours = minutes2 / 60;
+                    var minutesOfDay = Convert.ToInt32(fileVerParts[3].Substring(2)) * 2;
+                    var minutes = minutesOfDay % 60;
+                    var hours = minutesOfDay / 60;
 
                     return new DateTime(year, month, day, hours, minutes, 0);
                 }
