@@ -1,5 +1,5 @@
 // Stand-in for the managed types that the geometry engine's Module1 names but that are not part of
-// 003_Geometry or 005_part: the C++/CLI start-up helpers (namespace b) and the engine's solid-set and
+// parts 003 and 005: the C++/CLI start-up helpers (namespace b) and the engine's solid-set and
 // creator classes. Only the members that Module1 calls are here; none of them runs OpenCASCADE.
 using System;
 

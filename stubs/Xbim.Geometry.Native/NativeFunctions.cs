@@ -1,5 +1,5 @@
 // Stand-in declarations for the geometry engine's native functions and start-up statics that
-// 003_Geometry and 005_part call but do not declare. They follow Module1.cs's own extern pattern; their
+// parts 003 and 005 call but do not declare. They follow Module1.Natives.cs's own extern pattern; their
 // bodies are native code that is not part of this repository, so none of them can run here.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

@@ -1,5 +1,5 @@
 // Stand-in for the geometry engine's native side, not the engine: the OpenCASCADE, STL, CRT and
-// C++/CLI support types that 003_Geometry and 005_part use only through pointers or as tags.
+// C++/CLI support types that parts 003 and 005 use only through pointers or as tags.
 // They are opaque and empty; nothing here computes geometry.
 
 internal struct Adaptor2d_Curve2d { }
