@@ -9,7 +9,7 @@ internal partial class Module1
 	/// This releases the object a handle refers to. The first 8 bytes of the handle hold the object
 	/// pointer, and an empty (zero) handle is skipped so that kee never receives null.
 	/// </summary>
-	internal unsafe static void imo(opencascade.aba* e)
+	internal unsafe static void ReleaseHandle(opencascade.aba* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -18,7 +18,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void imq(opencascade.abb* e)
+	internal unsafe static void ReleaseHandle(opencascade.abb* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -37,7 +37,7 @@ internal partial class Module1
 		return *(int*)e;
 	}
 
-	internal unsafe static void imy(opencascade.abd* e)
+	internal unsafe static void ReleaseHandle(opencascade.abd* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -46,7 +46,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void imz(opencascade.abe* e)
+	internal unsafe static void ReleaseHandle(opencascade.abe* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -55,7 +55,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ina(opencascade.abf* e)
+	internal unsafe static void ReleaseHandle(opencascade.abf* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -64,7 +64,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void inb(opencascade.abg* e)
+	internal unsafe static void ReleaseHandle(opencascade.abg* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -73,7 +73,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ind(opencascade.abh* e)
+	internal unsafe static void ReleaseHandle(opencascade.abh* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -82,7 +82,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ine(opencascade.abi* e)
+	internal unsafe static void ReleaseHandle(opencascade.abi* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -91,7 +91,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void inf(opencascade.abj* e)
+	internal unsafe static void ReleaseHandle(opencascade.abj* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -100,7 +100,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ini(opencascade.jc* e)
+	internal unsafe static void ReleaseHandle(opencascade.jc* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -149,7 +149,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool inz(opencascade.ga* e, opencascade.ga* theHandle)
+	internal unsafe static bool AreEqualHandles(opencascade.ga* e, opencascade.ga* theHandle)
 	{
 		// Two handles are equal only when they point at the same object. The contents are never
 		// compared.
@@ -157,7 +157,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool iob(opencascade.ga* e, opencascade.ga* theHandle)
+	internal unsafe static bool AreDifferentHandles(opencascade.ga* e, opencascade.ga* theHandle)
 	{
 		return *(long*)e != *(long*)theHandle;
 	}
@@ -251,12 +251,12 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static Geom_Surface* ioz(opencascade.dj* e)
+	internal unsafe static Geom_Surface* GetPointer(opencascade.dj* e)
 	{
 		return (Geom_Surface*)(*(long*)e);
 	}
 
-	internal unsafe static Standard_Type* ipa(opencascade.ga* e)
+	internal unsafe static Standard_Type* GetPointer(opencascade.ga* e)
 	{
 		return (Standard_Type*)(*(long*)e);
 	}
@@ -478,7 +478,7 @@ internal partial class Module1
 		return XbimGeometryCreator.BooleanTimeOut;
 	}
 
-	internal unsafe static Geom2d_Line* itr(opencascade.aai* e)
+	internal unsafe static Geom2d_Line* GetPointer(opencascade.aai* e)
 	{
 		return (Geom2d_Line*)(*(long*)e);
 	}
@@ -488,7 +488,7 @@ internal partial class Module1
 	/// only when it is non-null. The old value in e is overwritten without being passed to kee.
 	/// </summary>
 	[SpecialName]
-	internal unsafe static opencascade.abx* itt(opencascade.abx* e, opencascade.abx* theHandle)
+	internal unsafe static opencascade.abx* AssignHandle(opencascade.abx* e, opencascade.abx* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -500,7 +500,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.abz* itu(opencascade.abz* e, opencascade.abz* theHandle)
+	internal unsafe static opencascade.abz* AssignHandle(opencascade.abz* e, opencascade.abz* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -511,36 +511,36 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static IMeshTools_ModelAlgo* itw(opencascade.acb* e)
+	internal unsafe static IMeshTools_ModelAlgo* GetPointer(opencascade.acb* e)
 	{
 		return (IMeshTools_ModelAlgo*)(*(long*)e);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool itx(opencascade.acb* e)
+	internal unsafe static bool IsNullHandle(opencascade.acb* e)
 	{
 		// A handle is empty exactly when its stored pointer is zero.
 		return *(long*)e == 0L;
 	}
 
-	internal unsafe static opencascade.acb* itz(opencascade.acb* e)
+	internal unsafe static opencascade.acb* ClearHandle(opencascade.acb* e)
 	{
 		*(long*)e = 0L;
 		return e;
 	}
 
-	internal unsafe static IMeshTools_ModelBuilder* iua(opencascade.acc* e)
+	internal unsafe static IMeshTools_ModelBuilder* GetPointer(opencascade.acc* e)
 	{
 		return (IMeshTools_ModelBuilder*)(*(long*)e);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool iub(opencascade.acc* e)
+	internal unsafe static bool IsNullHandle(opencascade.acc* e)
 	{
 		return *(long*)e == 0L;
 	}
 
-	internal unsafe static opencascade.acc* iud(opencascade.acc* e)
+	internal unsafe static opencascade.acc* ClearHandle(opencascade.acc* e)
 	{
 		*(long*)e = 0L;
 		return e;
@@ -550,7 +550,7 @@ internal partial class Module1
 	/// This swaps the raw pointers of two handles. Reference counts are left alone because
 	/// ownership simply trades places.
 	/// </summary>
-	internal unsafe static opencascade.abt* iue(opencascade.abt* e, opencascade.abt* theHandle)
+	internal unsafe static opencascade.abt* SwapHandles(opencascade.abt* e, opencascade.abt* theHandle)
 	{
 		Standard_Transient* num = (Standard_Transient*)(*(long*)e);
 		*(long*)e = *(long*)theHandle;
@@ -559,7 +559,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool iuf(opencascade.abt* e)
+	internal unsafe static bool IsNullHandle(opencascade.abt* e)
 	{
 		return *(long*)e == 0L;
 	}
@@ -568,7 +568,7 @@ internal partial class Module1
 	/// This adopts a raw pointer into the handle and calls kee only for a non-null pointer, so a
 	/// null pointer gives an empty handle.
 	/// </summary>
-	internal unsafe static opencascade.abt* iui(opencascade.abt* e, IMeshData_Model* thePtr)
+	internal unsafe static opencascade.abt* AssignHandle(opencascade.abt* e, IMeshData_Model* thePtr)
 	{
 		*(long*)e = (long)thePtr;
 		if (thePtr != null)
@@ -578,14 +578,14 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static opencascade.abt* iui(opencascade.abt* e)
+	internal unsafe static opencascade.abt* ClearHandle(opencascade.abt* e)
 	{
 		*(long*)e = 0L;
 		return e;
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.acd* iuk(opencascade.acd* e, opencascade.acd* theHandle)
+	internal unsafe static opencascade.acd* AssignHandle(opencascade.acd* e, opencascade.acd* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -597,7 +597,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.ace* iul(opencascade.ace* e, opencascade.ace* theHandle)
+	internal unsafe static opencascade.ace* AssignHandle(opencascade.ace* e, opencascade.ace* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -609,7 +609,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.acf* ium(opencascade.acf* e, opencascade.acf* theHandle)
+	internal unsafe static opencascade.acf* AssignHandle(opencascade.acf* e, opencascade.acf* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -621,7 +621,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.abr* iuq(opencascade.abr* e, opencascade.abr* theHandle)
+	internal unsafe static opencascade.abr* AssignHandle(opencascade.abr* e, opencascade.abr* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -632,14 +632,14 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static opencascade.abr* iuq(opencascade.abr* e)
+	internal unsafe static opencascade.abr* ClearHandle(opencascade.abr* e)
 	{
 		*(long*)e = 0L;
 		return e;
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.ach* ius(opencascade.ach* e, opencascade.ach* theHandle)
+	internal unsafe static opencascade.ach* AssignHandle(opencascade.ach* e, opencascade.ach* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -651,7 +651,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.acj* iuu(opencascade.acj* e, opencascade.acj* theHandle)
+	internal unsafe static opencascade.acj* AssignHandle(opencascade.acj* e, opencascade.acj* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -667,7 +667,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void ivl(opencascade.abx* e)
+	internal unsafe static void ReleaseHandle(opencascade.abx* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -676,7 +676,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ivm(opencascade.abz* e)
+	internal unsafe static void ReleaseHandle(opencascade.abz* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -695,7 +695,7 @@ internal partial class Module1
 		return *(int*)e;
 	}
 
-	internal unsafe static void ivw(opencascade.abt* e)
+	internal unsafe static void ReleaseHandle(opencascade.abt* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -704,7 +704,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ivy(opencascade.acd* e)
+	internal unsafe static void ReleaseHandle(opencascade.acd* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -713,7 +713,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ivz(opencascade.ace* e)
+	internal unsafe static void ReleaseHandle(opencascade.ace* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -722,7 +722,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void iwa(opencascade.acf* e)
+	internal unsafe static void ReleaseHandle(opencascade.acf* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -731,7 +731,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void iwf(opencascade.abr* e)
+	internal unsafe static void ReleaseHandle(opencascade.abr* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -740,7 +740,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void iwh(opencascade.ach* e)
+	internal unsafe static void ReleaseHandle(opencascade.ach* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -754,7 +754,7 @@ internal partial class Module1
 		return *(int*)e;
 	}
 
-	internal unsafe static void iwm(opencascade.acj* e)
+	internal unsafe static void ReleaseHandle(opencascade.acj* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -763,13 +763,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static opencascade.mr* iwn(opencascade.mr* e, opencascade.mr* theHandle)
+	internal unsafe static opencascade.mr* AssignHandle(opencascade.mr* e, opencascade.mr* theHandle)
 	{
 		Module1.ixh(e, *(long*)theHandle);
 		return e;
 	}
 
-	internal unsafe static opencascade.mr* iwo(opencascade.mr* e)
+	internal unsafe static opencascade.mr* ClearHandle(opencascade.mr* e)
 	{
 		*(long*)e = 0L;
 		return e;
@@ -882,7 +882,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static void ixo(opencascade.mr* e)
+	internal unsafe static void ReleaseHandle(opencascade.mr* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -949,7 +949,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static opencascade.aai* iar(opencascade.aai* e, Geom2d_Line* thePtr)
+	internal unsafe static opencascade.aai* AssignHandle(opencascade.aai* e, Geom2d_Line* thePtr)
 	{
 		*(long*)e = (long)thePtr;
 		if (thePtr != null)
@@ -959,7 +959,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static Geom2d_Curve* iyb(opencascade.df* e)
+	internal unsafe static Geom2d_Curve* GetPointer(opencascade.df* e)
 	{
 		return (Geom2d_Curve*)(*(long*)e);
 	}
@@ -1035,12 +1035,12 @@ internal partial class Module1
 		Module1.kcu(theAddress);
 	}
 
-	internal unsafe static XbimProgressMonitor* jas(opencascade.adc* e)
+	internal unsafe static XbimProgressMonitor* GetPointer(opencascade.adc* e)
 	{
 		return (XbimProgressMonitor*)(*(long*)e);
 	}
 
-	internal unsafe static opencascade.adc* jau(opencascade.adc* e, XbimProgressMonitor* thePtr)
+	internal unsafe static opencascade.adc* AssignHandle(opencascade.adc* e, XbimProgressMonitor* thePtr)
 	{
 		*(long*)e = (long)thePtr;
 		if (thePtr != null)
@@ -1050,7 +1050,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static void jba(opencascade.adc* e)
+	internal unsafe static void ReleaseHandle(opencascade.adc* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -1085,12 +1085,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool jcx(opencascade.iu* e)
+	internal unsafe static bool IsNullHandle(opencascade.iu* e)
 	{
 		return *(long*)e == 0L;
 	}
 
-	internal unsafe static opencascade.jg* jcy(opencascade.jg* e, opencascade.jg* theHandle)
+	internal unsafe static opencascade.jg* SwapHandles(opencascade.jg* e, opencascade.jg* theHandle)
 	{
 		Standard_Transient* num = (Standard_Transient*)(*(long*)e);
 		*(long*)e = *(long*)theHandle;
@@ -1098,13 +1098,13 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static Poly_Triangulation* jdb(opencascade.nc* e)
+	internal unsafe static Poly_Triangulation* GetPointer(opencascade.nc* e)
 	{
 		return (Poly_Triangulation*)(*(long*)e);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool jdc(opencascade.nc* e)
+	internal unsafe static bool IsNullHandle(opencascade.nc* e)
 	{
 		return *(long*)e == 0L;
 	}
@@ -1319,13 +1319,13 @@ internal partial class Module1
 		Module1.jit((BRepPrim_Revolution*)e);
 	}
 
-	internal unsafe static BRepAdaptor_HSurface* jjc(opencascade.adh* e)
+	internal unsafe static BRepAdaptor_HSurface* GetPointer(opencascade.adh* e)
 	{
 		return (BRepAdaptor_HSurface*)(*(long*)e);
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.adh* jje(opencascade.adh* e, opencascade.adh* theHandle)
+	internal unsafe static opencascade.adh* AssignHandle(opencascade.adh* e, opencascade.adh* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -1336,7 +1336,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static opencascade.adh* jje(opencascade.adh* e, BRepAdaptor_HSurface* thePtr)
+	internal unsafe static opencascade.adh* AssignHandle(opencascade.adh* e, BRepAdaptor_HSurface* thePtr)
 	{
 		*(long*)e = (long)thePtr;
 		if (thePtr != null)
@@ -1347,7 +1347,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.zr* jjf(opencascade.zr* e, opencascade.zr* theHandle)
+	internal unsafe static opencascade.zr* AssignHandle(opencascade.zr* e, opencascade.zr* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -1359,7 +1359,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.adi* jjh(opencascade.adi* e, opencascade.adi* theHandle)
+	internal unsafe static opencascade.adi* AssignHandle(opencascade.adi* e, opencascade.adi* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -1370,27 +1370,27 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static ShapeFix_Wire* jji(opencascade.gk* e)
+	internal unsafe static ShapeFix_Wire* GetPointer(opencascade.gk* e)
 	{
 		return (ShapeFix_Wire*)(*(long*)e);
 	}
 
-	internal unsafe static ShapeFix_Face* jjj(opencascade.gj* e)
+	internal unsafe static ShapeFix_Face* GetPointer(opencascade.gj* e)
 	{
 		return (ShapeFix_Face*)(*(long*)e);
 	}
 
-	internal unsafe static ShapeFix_Shell* jjk(opencascade.gi* e)
+	internal unsafe static ShapeFix_Shell* GetPointer(opencascade.gi* e)
 	{
 		return (ShapeFix_Shell*)(*(long*)e);
 	}
 
-	internal unsafe static ShapeFix_Solid* jjm(opencascade.lr* e)
+	internal unsafe static ShapeFix_Solid* GetPointer(opencascade.lr* e)
 	{
 		return (ShapeFix_Solid*)(*(long*)e);
 	}
 
-	internal unsafe static opencascade.zy* hww(opencascade.zy* e, Geom_Circle* thePtr)
+	internal unsafe static opencascade.zy* AssignHandle(opencascade.zy* e, Geom_Circle* thePtr)
 	{
 		*(long*)e = (long)thePtr;
 		if (thePtr != null)
@@ -1400,7 +1400,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static void jju(opencascade.adh* e)
+	internal unsafe static void ReleaseHandle(opencascade.adh* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -1409,7 +1409,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jjv(opencascade.zr* e)
+	internal unsafe static void ReleaseHandle(opencascade.zr* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -1418,7 +1418,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jjx(opencascade.adi* e)
+	internal unsafe static void ReleaseHandle(opencascade.adi* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -1466,7 +1466,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.adl* jli(opencascade.adl* e, opencascade.adl* theHandle)
+	internal unsafe static opencascade.adl* AssignHandle(opencascade.adl* e, opencascade.adl* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -1478,7 +1478,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static opencascade.adx* jlj(opencascade.adx* e, opencascade.adx* theHandle)
+	internal unsafe static opencascade.adx* AssignHandle(opencascade.adx* e, opencascade.adx* theHandle)
 	{
 		long num = *(long*)theHandle;
 		*(long*)e = num;
@@ -1489,7 +1489,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static void jlk(opencascade.adl* e)
+	internal unsafe static void ReleaseHandle(opencascade.adl* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)
@@ -1498,7 +1498,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void jll(opencascade.adx* e)
+	internal unsafe static void ReleaseHandle(opencascade.adx* e)
 	{
 		ulong num = (ulong)(*(long*)e);
 		if (num != 0L)

@@ -10,13 +10,13 @@ partial class Module1
     /// Passes the raw 8-byte value held by theHandle to hlb. It returns this_ so assignments can be
     /// chained.
     /// </summary>
-    internal static unsafe qp* hcc(qp* this_, qp* theHandle)
+    internal static unsafe qp* AssignHandle(qp* this_, qp* theHandle)
     {
         hlb(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe void hce(kv* this_)
+    internal static unsafe void ReleaseHandle(kv* this_)
     {
         // The handle is the first 8 bytes of the object. Zero marks an empty handle, so kee is
         // skipped and the call does nothing.
@@ -29,7 +29,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hcg(kw* this_)
+    internal static unsafe void ReleaseHandle(kw* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -39,15 +39,15 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same assignment pattern as hcc, routed through hlc.
+    /// Same assignment pattern as the AssignHandle above, routed through hlc.
     /// </summary>
-    internal static unsafe kw* hch(kw* this_, kw* theHandle)
+    internal static unsafe kw* AssignHandle(kw* this_, kw* theHandle)
     {
         hlc(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe void hcj(kx* this_)
+    internal static unsafe void ReleaseHandle(kx* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -56,13 +56,13 @@ partial class Module1
         }
     }
 
-    internal static unsafe kx* hck(kx* this_, kx* theHandle)
+    internal static unsafe kx* AssignHandle(kx* this_, kx* theHandle)
     {
         hld(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe void hcm(ky* this_)
+    internal static unsafe void ReleaseHandle(ky* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -71,13 +71,13 @@ partial class Module1
         }
     }
 
-    internal static unsafe ky* hcn(ky* this_, ky* theHandle)
+    internal static unsafe ky* AssignHandle(ky* this_, ky* theHandle)
     {
         hle(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe void hcp(kz* this_)
+    internal static unsafe void ReleaseHandle(kz* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -86,7 +86,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hcr(la* this_)
+    internal static unsafe void ReleaseHandle(la* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -106,7 +106,7 @@ partial class Module1
         return *(int*)this_;
     }
 
-    internal static unsafe void hcz(lc* this_)
+    internal static unsafe void ReleaseHandle(lc* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -115,7 +115,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hda(ld* this_)
+    internal static unsafe void ReleaseHandle(ld* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -124,7 +124,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdb(le* this_)
+    internal static unsafe void ReleaseHandle(le* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -133,7 +133,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdc(lf* this_)
+    internal static unsafe void ReleaseHandle(lf* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -142,7 +142,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdg(li* this_)
+    internal static unsafe void ReleaseHandle(li* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -151,7 +151,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdj(gl* this_)
+    internal static unsafe void ReleaseHandle(gl* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -160,7 +160,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdk(ll* this_)
+    internal static unsafe void ReleaseHandle(ll* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -169,7 +169,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdl(lm* this_)
+    internal static unsafe void ReleaseHandle(lm* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -178,7 +178,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdr(lo* this_)
+    internal static unsafe void ReleaseHandle(lo* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -187,7 +187,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdt(gm* this_)
+    internal static unsafe void ReleaseHandle(gm* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -196,7 +196,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdv(gk* this_)
+    internal static unsafe void ReleaseHandle(gk* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -205,7 +205,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdy(gj* this_)
+    internal static unsafe void ReleaseHandle(gj* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -214,7 +214,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hdz(gi* this_)
+    internal static unsafe void ReleaseHandle(gi* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -223,7 +223,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void heb(lr* this_)
+    internal static unsafe void ReleaseHandle(lr* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -232,7 +232,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hec(ls* this_)
+    internal static unsafe void ReleaseHandle(ls* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -241,7 +241,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hee(lt* this_)
+    internal static unsafe void ReleaseHandle(lt* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -250,7 +250,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hef(lu* this_)
+    internal static unsafe void ReleaseHandle(lu* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -259,7 +259,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void heh(lv* this_)
+    internal static unsafe void ReleaseHandle(lv* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -268,7 +268,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hei(lx* this_)
+    internal static unsafe void ReleaseHandle(lx* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -277,7 +277,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hen(hf* this_)
+    internal static unsafe void ReleaseHandle(hf* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -286,7 +286,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hep(me* this_)
+    internal static unsafe void ReleaseHandle(me* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -295,7 +295,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void her(mf* this_)
+    internal static unsafe void ReleaseHandle(mf* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -304,7 +304,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hes(mg* this_)
+    internal static unsafe void ReleaseHandle(mg* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -313,7 +313,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void het(mi* this_)
+    internal static unsafe void ReleaseHandle(mi* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -322,7 +322,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void heu(mj* this_)
+    internal static unsafe void ReleaseHandle(mj* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -331,7 +331,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hev(mk* this_)
+    internal static unsafe void ReleaseHandle(mk* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -340,7 +340,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hex(ml* this_)
+    internal static unsafe void ReleaseHandle(ml* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -349,7 +349,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hey(mm* this_)
+    internal static unsafe void ReleaseHandle(mm* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -358,7 +358,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfa(mn* this_)
+    internal static unsafe void ReleaseHandle(mn* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -367,7 +367,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfc(mo* this_)
+    internal static unsafe void ReleaseHandle(mo* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -376,7 +376,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfe(mp* this_)
+    internal static unsafe void ReleaseHandle(mp* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -385,7 +385,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfg(mq* this_)
+    internal static unsafe void ReleaseHandle(mq* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -394,7 +394,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfj(gn* this_)
+    internal static unsafe void ReleaseHandle(gn* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -403,7 +403,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfk(mt* this_)
+    internal static unsafe void ReleaseHandle(mt* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -417,7 +417,7 @@ partial class Module1
         return *(int*)this_;
     }
 
-    internal static unsafe void hfx(my* this_)
+    internal static unsafe void ReleaseHandle(my* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -426,7 +426,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfy(mz* this_)
+    internal static unsafe void ReleaseHandle(mz* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -435,7 +435,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hfz(gh* this_)
+    internal static unsafe void ReleaseHandle(gh* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -444,7 +444,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgb(na* this_)
+    internal static unsafe void ReleaseHandle(na* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -458,7 +458,7 @@ partial class Module1
         return *(int*)this_;
     }
 
-    internal static unsafe void hgh(nc* this_)
+    internal static unsafe void ReleaseHandle(nc* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -467,7 +467,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgi(nd* this_)
+    internal static unsafe void ReleaseHandle(nd* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -481,7 +481,7 @@ partial class Module1
         return *(int*)this_;
     }
 
-    internal static unsafe void hgn(nf* this_)
+    internal static unsafe void ReleaseHandle(nf* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -495,7 +495,7 @@ partial class Module1
         return *(int*)this_;
     }
 
-    internal static unsafe void hgr(ng* this_)
+    internal static unsafe void ReleaseHandle(ng* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -504,7 +504,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgs(nh* this_)
+    internal static unsafe void ReleaseHandle(nh* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -513,7 +513,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgt(ni* this_)
+    internal static unsafe void ReleaseHandle(ni* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -522,7 +522,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgv(df* this_)
+    internal static unsafe void ReleaseHandle(df* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -534,13 +534,13 @@ partial class Module1
     /// <summary>
     /// Same assignment pattern, routed through hls.
     /// </summary>
-    internal static unsafe df* hgw(df* this_, df* theHandle)
+    internal static unsafe df* AssignHandle(df* this_, df* theHandle)
     {
         hls(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe void hgx(nj* this_)
+    internal static unsafe void ReleaseHandle(nj* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -549,7 +549,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgy(de* this_)
+    internal static unsafe void ReleaseHandle(de* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -558,7 +558,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hgz(nk* this_)
+    internal static unsafe void ReleaseHandle(nk* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -567,7 +567,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhe(dj* this_)
+    internal static unsafe void ReleaseHandle(dj* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -576,7 +576,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhg(dd* this_)
+    internal static unsafe void ReleaseHandle(dd* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -588,13 +588,13 @@ partial class Module1
     /// <summary>
     /// Same assignment pattern, routed through hlt.
     /// </summary>
-    internal static unsafe dd* hhh(dd* this_, dd* theHandle)
+    internal static unsafe dd* AssignHandle(dd* this_, dd* theHandle)
     {
         hlt(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe void hhj(np* this_)
+    internal static unsafe void ReleaseHandle(np* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -603,7 +603,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhk(gd* this_)
+    internal static unsafe void ReleaseHandle(gd* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -612,7 +612,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhm(ns* this_)
+    internal static unsafe void ReleaseHandle(ns* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -621,7 +621,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hho(nt* this_)
+    internal static unsafe void ReleaseHandle(nt* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -630,7 +630,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhr(nu* this_)
+    internal static unsafe void ReleaseHandle(nu* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -639,7 +639,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hht(gc* this_)
+    internal static unsafe void ReleaseHandle(gc* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -648,7 +648,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhv(nv* this_)
+    internal static unsafe void ReleaseHandle(nv* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -657,7 +657,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhw(nw* this_)
+    internal static unsafe void ReleaseHandle(nw* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -666,7 +666,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhx(ob* this_)
+    internal static unsafe void ReleaseHandle(ob* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -675,7 +675,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhy(oc* this_)
+    internal static unsafe void ReleaseHandle(oc* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -684,7 +684,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hhz(od* this_)
+    internal static unsafe void ReleaseHandle(od* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -693,7 +693,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hia(oh* this_)
+    internal static unsafe void ReleaseHandle(oh* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -702,7 +702,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hib(oi* this_)
+    internal static unsafe void ReleaseHandle(oi* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -711,7 +711,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hid(ga* this_)
+    internal static unsafe void ReleaseHandle(ga* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -720,7 +720,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void hif(oj* this_)
+    internal static unsafe void ReleaseHandle(oj* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -810,13 +810,13 @@ partial class Module1
         return *(long*)this_ != 0L;
     }
 
-    internal static unsafe ik* hkt(ik* this_, ik* theHandle)
+    internal static unsafe ik* AssignHandle(ik* this_, ik* theHandle)
     {
         hoi(this_, *(long*)theHandle);
         return this_;
     }
 
-    internal static unsafe ir* hkw(ir* this_, ir* theHandle)
+    internal static unsafe ir* AssignHandle(ir* this_, ir* theHandle)
     {
         hoj(this_, *(long*)theHandle);
         return this_;
@@ -941,7 +941,7 @@ partial class Module1
         return hrh(theKey, theUpperBound);
     }
 
-    internal static unsafe void hol(qp* this_)
+    internal static unsafe void ReleaseHandle(qp* this_)
     {
         var handle = (ulong)*(long*)this_;
         if (handle != 0uL)
@@ -951,7 +951,7 @@ partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hoo(hf* this_)
+    internal static unsafe bool IsNullHandle(hf* this_)
     {
         // True for an empty handle, which means a zero pointer.
         return *(long*)this_ == 0L;
@@ -1023,7 +1023,7 @@ partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hpg(nt* this_, nt* theHandle)
+    internal static unsafe bool AreEqualHandles(nt* this_, nt* theHandle)
     {
         // Compares the handle pointers, not the objects they point to.
         return *(long*)this_ == *(long*)theHandle;
@@ -1241,7 +1241,7 @@ partial class Module1
     /// The pointer is stored before kee is called. A null pointer leaves the field at zero, and kee
     /// is not called.
     /// </summary>
-    internal static unsafe ko* gnq(ko* this_, Geom_Line* thePtr)
+    internal static unsafe ko* AssignHandle(ko* this_, Geom_Line* thePtr)
     {
         *(long*)this_ = (long)thePtr;
         if (thePtr != null)
@@ -1256,12 +1256,12 @@ partial class Module1
         return (TopoDS_Shape*)((byte*)(*(long*)this_) + 8);
     }
 
-    internal static unsafe Geom_Curve* hqy(dd* this_)
+    internal static unsafe Geom_Curve* GetPointer(dd* this_)
     {
         return (Geom_Curve*)*(long*)this_;
     }
 
-    internal static unsafe TopoDS_TShape* hqz(nt* this_)
+    internal static unsafe TopoDS_TShape* GetPointer(nt* this_)
     {
         return (TopoDS_TShape*)*(long*)this_;
     }
@@ -1553,7 +1553,7 @@ partial class Module1
     /// leaves this_ holding zero.
     /// </summary>
     [SpecialName]
-    internal static unsafe zt* hwk(zt* this_, zt* theHandle)
+    internal static unsafe zt* AssignHandle(zt* this_, zt* theHandle)
     {
         var h = *(long*)theHandle;
         *(long*)this_ = h;
@@ -1564,10 +1564,10 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same behaviour as hwk for lg.
+    /// Same behaviour as the AssignHandle above, for lg.
     /// </summary>
     [SpecialName]
-    internal static unsafe lg* hwm(lg* this_, lg* theHandle)
+    internal static unsafe lg* AssignHandle(lg* this_, lg* theHandle)
     {
         var h = *(long*)theHandle;
         *(long*)this_ = h;

@@ -14,7 +14,7 @@ using Xbim.Geometry;
 internal partial class Module1
 {
     [SpecialName]
-    internal static unsafe opencascade.aeq* jpe(opencascade.aeq* self, opencascade.aeq* theHandle)
+    internal static unsafe opencascade.aeq* AssignHandle(opencascade.aeq* self, opencascade.aeq* theHandle)
     {
         // The pointer is written to self before kee runs. A zero handle is copied as is and kee is
         // skipped.
@@ -29,7 +29,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.aet* jpf(opencascade.aet* self, opencascade.aet* theHandle)
+    internal static unsafe opencascade.aet* AssignHandle(opencascade.aet* self, opencascade.aet* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -42,7 +42,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.aey* jph(opencascade.aey* self, opencascade.aey* theHandle)
+    internal static unsafe opencascade.aey* AssignHandle(opencascade.aey* self, opencascade.aey* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -55,7 +55,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.aez* jpi(opencascade.aez* self, opencascade.aez* theHandle)
+    internal static unsafe opencascade.aez* AssignHandle(opencascade.aez* self, opencascade.aez* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -68,7 +68,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.afb* jpm(opencascade.afb* self, opencascade.afb* theHandle)
+    internal static unsafe opencascade.afb* AssignHandle(opencascade.afb* self, opencascade.afb* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -91,7 +91,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.afi* jps(opencascade.afi* self, opencascade.afi* theHandle)
+    internal static unsafe opencascade.afi* AssignHandle(opencascade.afi* self, opencascade.afi* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -104,7 +104,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.afn* jpx(opencascade.afn* self, opencascade.afn* theHandle)
+    internal static unsafe opencascade.afn* AssignHandle(opencascade.afn* self, opencascade.afn* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -117,14 +117,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jpy(opencascade.jg* self)
+    internal static unsafe bool IsNullHandle(opencascade.jg* self)
     {
         // True only when the stored pointer is zero.
         return *(long*)self == 0L;
     }
 
     [SpecialName]
-    internal static unsafe opencascade.afo* jpz(opencascade.afo* self, opencascade.afo* theHandle)
+    internal static unsafe opencascade.afo* AssignHandle(opencascade.afo* self, opencascade.afo* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -137,7 +137,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe opencascade.afp* jqa(opencascade.afp* self, opencascade.afp* theHandle)
+    internal static unsafe opencascade.afp* AssignHandle(opencascade.afp* self, opencascade.afp* theHandle)
     {
         long pointer = *(long*)theHandle;
         *(long*)self = pointer;
@@ -149,12 +149,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Geom_Circle* jqb(opencascade.zy* self)
+    internal static unsafe Geom_Circle* GetPointer(opencascade.zy* self)
     {
         return (Geom_Circle*)(*(long*)self);
     }
 
-    internal static unsafe Geom_Conic* jqc(opencascade.zz* self)
+    internal static unsafe Geom_Conic* GetPointer(opencascade.zz* self)
     {
         return (Geom_Conic*)(*(long*)self);
     }
@@ -885,7 +885,7 @@ internal partial class Module1
     /// <summary>
     /// A zero handle is left alone. kee is called only for a non-zero stored pointer.
     /// </summary>
-    internal static unsafe void jra(opencascade.aeq* self)
+    internal static unsafe void ReleaseHandle(opencascade.aeq* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -894,7 +894,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrb(opencascade.aet* self)
+    internal static unsafe void ReleaseHandle(opencascade.aet* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -908,7 +908,7 @@ internal partial class Module1
         return *(int*)self;
     }
 
-    internal static unsafe void jrg(opencascade.aey* self)
+    internal static unsafe void ReleaseHandle(opencascade.aey* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -917,7 +917,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrh(opencascade.aez* self)
+    internal static unsafe void ReleaseHandle(opencascade.aez* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -926,7 +926,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrm(opencascade.afb* self)
+    internal static unsafe void ReleaseHandle(opencascade.afb* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -935,7 +935,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrs(opencascade.afi* self)
+    internal static unsafe void ReleaseHandle(opencascade.afi* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -944,7 +944,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrx(opencascade.afn* self)
+    internal static unsafe void ReleaseHandle(opencascade.afn* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -953,7 +953,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jry(opencascade.afo* self)
+    internal static unsafe void ReleaseHandle(opencascade.afo* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -962,7 +962,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jrz(opencascade.afp* self)
+    internal static unsafe void ReleaseHandle(opencascade.afp* self)
     {
         ulong num = (ulong)(*(long*)self);
         if (num != 0)
@@ -1090,7 +1090,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe opencascade.zz* hwx(opencascade.zz* self, Geom_Conic* thePtr)
+    internal static unsafe opencascade.zz* AssignHandle(opencascade.zz* self, Geom_Conic* thePtr)
     {
         *(long*)self = (long)thePtr;
         // A null pointer is stored as zero and kee is skipped.
