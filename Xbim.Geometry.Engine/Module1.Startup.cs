@@ -234,7 +234,7 @@ internal partial class Module1
     /// <summary>
     /// The node is always torn down by jye. Only bit 1 of flags also releases its 72 bytes.
     /// </summary>
-    internal static unsafe void* jyd(no.Node* self, uint flags)
+    internal static unsafe void* DestroyNode(no.Node* self, uint flags)
     {
         jye(self);
         if ((flags & 1) != 0)
@@ -260,7 +260,7 @@ internal partial class Module1
         }
     }
 
-    internal static void jyn(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         // Used when cleanup after a failed load fails as well. Both the first and the later
         // exception are kept.
@@ -269,17 +269,17 @@ internal partial class Module1
             innerException, nestedException);
     }
 
-    internal static void jyo(string errorMessage)
+    internal static void ThrowModuleLoadException(string errorMessage)
     {
         throw new b.ModuleLoadException(errorMessage);
     }
 
-    internal static void jyo(string errorMessage, Exception innerException)
+    internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
     {
         throw new b.ModuleLoadException(errorMessage, innerException);
     }
 
-    internal static void jyp(EventHandler handler)
+    internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
@@ -355,21 +355,21 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe void jzh(b.LanguageSupport* self)
+    internal static unsafe void InitializeDefaultDomain(b.LanguageSupport* self)
     {
         // The message is set before jyy runs, so a failure in jyy reports this stage.
-        jzw((agw*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetLoadMessage((agw*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         jyy();
     }
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jzl(b.LanguageSupport* self)
+    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
     {
-        // Registers jzq to run at module uninitialization. The message is set first, so a failed
+        // Registers UninitializeModule to run at module uninitialization. The message is set first, so a failed
         // registration names this stage.
-        jzw((agw*)self, "The C++ module failed to load during registration for the unload events.\n");
-        jyp(jzq);
+        SetLoadMessage((agw*)self, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(UninitializeModule);
     }
 
     [SecurityCritical]
@@ -399,7 +399,7 @@ internal partial class Module1
     [PrePrepareMethod]
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static void jzq(object sender, EventArgs args)
+    internal static void UninitializeModule(object sender, EventArgs args)
     {
         // Runs at most once. fsg must be non-zero, and only the caller that swaps frx from 0 to 1
         // gets past the exchange.
@@ -419,9 +419,9 @@ internal partial class Module1
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jzr(b.LanguageSupport* self, Exception innerException)
+    internal static unsafe void UninitializeAfterFailure(b.LanguageSupport* self, Exception innerException)
     {
-        // Mirrors jzq on the failure path. Any exception thrown here is wrapped together with
+        // Mirrors UninitializeModule on the failure path. Any exception thrown here is wrapped together with
         // innerException, so the first cause is not lost.
         try
         {
@@ -434,31 +434,31 @@ internal partial class Module1
         }
         catch (Exception ex)
         {
-            jyn(innerException, ex);
+            ThrowNestedModuleLoadException(innerException, ex);
         }
         catch
         {
-            jyn(innerException, null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
     [SecurityCritical]
     internal static unsafe b.LanguageSupport* jzs(b.LanguageSupport* self)
     {
-        jzy((agw*)self);
+        AllocateLoadMessage((agw*)self);
         return self;
     }
 
     [SecurityCritical]
     internal static unsafe void jzt(b.LanguageSupport* self)
     {
-        jzx((agw*)self);
+        FreeLoadMessage((agw*)self);
     }
 
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jzu(b.LanguageSupport* self)
+    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self)
     {
         // Only tells the catch blocks whether fsf was incremented, so they undo the count only in
         // that case.
@@ -466,9 +466,9 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            // The message text follows each stage of loading. When a stage throws, jzv reads back
+            // The message text follows each stage of loading. When a stage throws, GetLoadMessage reads back
             // the text of the last stage entered.
-            jzw((agw*)self, "The C++ module failed to load.\n");
+            SetLoadMessage((agw*)self, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -489,33 +489,33 @@ internal partial class Module1
             // rethrown with the last stage message.
             if (registered)
             {
-                jzr(self, innerException);
+                UninitializeAfterFailure(self, innerException);
             }
 
-            jyo(jzv((agw*)self), innerException);
+            ThrowModuleLoadException(GetLoadMessage((agw*)self), innerException);
         }
         catch
         {
             if (registered)
             {
-                jzr(self, null);
+                UninitializeAfterFailure(self, null);
             }
 
-            jyo(jzv((agw*)self), null);
+            ThrowModuleLoadException(GetLoadMessage((agw*)self), null);
         }
     }
 
     [SecuritySafeCritical]
-    internal static unsafe string jzv(agw* self)
+    internal static unsafe string GetLoadMessage(agw* self)
     {
-        // self holds a GCHandle stored as a long. It must be set up by jzy and not yet freed by
-        // jzx.
+        // self holds a GCHandle stored as a long. It must be set up by AllocateLoadMessage and not yet freed by
+        // FreeLoadMessage.
         return (string)GCHandle.FromIntPtr(new IntPtr((void*)(*(long*)self))).Target;
     }
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe agw* jzw(agw* self, string text)
+    internal static unsafe agw* SetLoadMessage(agw* self, string text)
     {
         // Changes only the target of the existing handle. No new handle is made.
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr((void*)(*(long*)self)));
@@ -525,17 +525,17 @@ internal partial class Module1
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jzx(agw* self)
+    internal static unsafe void FreeLoadMessage(agw* self)
     {
-        // The handle is freed before the field is zeroed. After this, jzv and jzw on the same self
-        // cannot be used until jzy runs again.
+        // The handle is freed before the field is zeroed. After this, GetLoadMessage and SetLoadMessage on the same self
+        // cannot be used until AllocateLoadMessage runs again.
         GCHandle.FromIntPtr(new IntPtr((void*)(*(long*)self))).Free();
         *(long*)self = 0L;
     }
 
     [SecuritySafeCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe agw* jzy(agw* self)
+    internal static unsafe agw* AllocateLoadMessage(agw* self)
     {
         *(long*)self = ((IntPtr)GCHandle.Alloc(null)).ToInt64();
         return self;
@@ -581,7 +581,7 @@ internal partial class Module1
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kaf()
+    internal static bool LockExists()
     {
         int result;
         if (kad() == null)
@@ -598,11 +598,11 @@ internal partial class Module1
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void kag()
+    internal static void AddLockReference()
     {
         // The first caller creates the object and resets fut to 0. Each call then adds one.
         // Example: two calls give fut 2.
-        if (!kaf())
+        if (!LockExists())
         {
             kab(new object());
             fut = 0;
@@ -613,10 +613,10 @@ internal partial class Module1
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void kah()
+    internal static void RemoveLockReference()
     {
-        // Only the call that brings fut back to zero runs kae. Example: after two kag calls, kae
-        // runs on the second kah.
+        // Only the call that brings fut back to zero runs kae. Example: after two AddLockReference calls, kae
+        // runs on the second RemoveLockReference.
         fut = fut + -1;
         if (fut == 0)
         {
@@ -626,15 +626,15 @@ internal partial class Module1
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void kai()
+    internal static void EnterLock()
     {
-        // Calls must pair with kaj on the same object, or the monitor stays held.
+        // Calls must pair with ExitLock on the same object, or the monitor stays held.
         Monitor.Enter(kad());
     }
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void kaj()
+    internal static void ExitLock()
     {
         Monitor.Exit(kad());
     }
@@ -642,13 +642,13 @@ internal partial class Module1
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kak()
+    internal static bool TryEnterLock()
     {
-        // Locks only when the object exists. The result says whether a matching kal is needed.
+        // Locks only when the object exists. The result says whether a matching TryExitLock is needed.
         bool result = false;
-        if (kaf())
+        if (LockExists())
         {
-            kai();
+            EnterLock();
             result = true;
         }
 
@@ -658,13 +658,13 @@ internal partial class Module1
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool kal()
+    internal static bool TryExitLock()
     {
         // Unlocks only when the object exists. The result says whether an unlock took place.
         bool result = false;
-        if (kaf())
+        if (LockExists())
         {
-            kaj();
+            ExitLock();
             result = true;
         }
 
@@ -677,15 +677,15 @@ internal partial class Module1
     internal static bool kam()
     {
         // Adds a reference first, then reports whether the object now exists.
-        kag();
-        return kaf();
+        AddLockReference();
+        return LockExists();
     }
 
     [SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static void kan()
     {
-        kah();
+        RemoveLockReference();
     }
 
     [SecurityCritical]
