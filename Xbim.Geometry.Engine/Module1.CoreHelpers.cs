@@ -127,13 +127,12 @@ internal partial class Module1
         dji(self);
     }
 
-    internal unsafe static ulong* SelectLargerPointer(ulong* _Left, ulong* _Right)
+    internal unsafe static ulong* SelectSmallerPointer(ulong* _Left, ulong* _Right)
     {
         // Returns _Left when the two values are equal or _Right is larger; it returns _Right only
         // when *_Right < *_Left. Example: *_Left = 5, *_Right = 3 gives _Right, and 5 and 5 give
         // _Left.
-        ulong* result = ((*_Right >= *_Left) ? _Left : _Right);
-        return result;
+        return (*_Right >= *_Left) ? _Left : _Right;
     }
 
     internal unsafe static void ReleaseHandle(opencascade.bm* self)
@@ -196,8 +195,7 @@ internal partial class Module1
         // A count of zero returns null without allocating. Requests of 4096 bytes or more go to
         // dki and smaller ones to @new, so a block must later be freed through the path that
         // matches its size.
-        sbyte* result = ((_Count == 0L) ? null : ((_Count >= 4096) ? ((sbyte*)dki(_Count)) : ((sbyte*)@new(_Count))));
-        return result;
+        return (_Count == 0L) ? null : ((_Count >= 4096) ? ((sbyte*)dki(_Count)) : ((sbyte*)@new(_Count)));
     }
 
     internal unsafe static void* AllocateRawBlock(ulong theSize)
@@ -319,25 +317,25 @@ internal partial class Module1
 
     internal static int ComputeStreamMode(int _Mode)
     {
-        int num = 0;
-        // Mode bit 1 clear sets bit 4. When bit 1 is set, num stays 0 at this point.
-        num = (((_Mode & 1) != 0) ? num : 4);
+        int flags = 0;
+        // Mode bit 1 clear sets bit 4. When bit 1 is set, flags stays 0 at this point.
+        flags = (((_Mode & 1) != 0) ? flags : 4);
         // Mode bit 2 clear adds bit 2, so a mode of 0 ends up as 4 | 2 = 6.
         if ((_Mode & 2) == 0)
         {
-            num |= 2;
+            flags |= 2;
         }
         if ((_Mode & 8) != 0)
         {
-            num |= 8;
+            flags |= 8;
         }
         // Mode bit 4 maps to 0x10. Mode bit 8 passes through unchanged, so a mode of 1|2|4|8 = 15
         // gives 8 | 0x10 = 24.
         if ((_Mode & 4) != 0)
         {
-            num |= 0x10;
+            flags |= 0x10;
         }
-        return num;
+        return flags;
     }
 
     internal unsafe static std.fe* AllocateEightByteArray(std.iw* self, ulong _Count)
@@ -350,9 +348,8 @@ internal partial class Module1
         }
         // Example: a count of 3 gives 24 bytes, which is under 4096 and so goes to @new. A count
         // of 512 gives exactly 4096 bytes, which goes to dki.
-        ulong num = (ulong)((long)_Count * 8L);
-        std.fe* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.fe*)dki(num)) : ((std.fe*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 8L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.fe*)dki(byteCount)) : ((std.fe*)@new(byteCount)));
     }
 
     internal unsafe static std.ie* AllocateFortyEightByteArray(std.ip* self, ulong _Count)
@@ -363,9 +360,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 48L);
-        std.ie* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.ie*)dki(num)) : ((std.ie*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 48L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.ie*)dki(byteCount)) : ((std.ie*)@new(byteCount)));
     }
 
     internal unsafe static std.ff* AllocatePointerArray(std.iz* self, ulong _Count)
@@ -374,9 +370,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 8L);
-        std.ff* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.ff*)dki(num)) : ((std.ff*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 8L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.ff*)dki(byteCount)) : ((std.ff*)@new(byteCount)));
     }
 
     internal unsafe static std.ih* AllocateThirtyTwoByteArray(std.ir* self, ulong _Count)
@@ -387,9 +382,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 32L);
-        std.ih* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.ih*)dki(num)) : ((std.ih*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 32L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.ih*)dki(byteCount)) : ((std.ih*)@new(byteCount)));
     }
 
     internal unsafe static void ReleaseEmptyHolder(std.jf* self)
@@ -420,7 +414,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static bool IsListEmpty(TopLoc_SListOfItemLocation* self)
+    internal unsafe static bool IsListNonEmpty(TopLoc_SListOfItemLocation* self)
     {
         // Returns true when the first word is non-zero, so a list whose head pointer is set
         // reports true.
@@ -707,10 +701,10 @@ internal partial class Module1
     {
         // A zero pointer skips dvw, so an empty holder is released as a no-op. The same pattern is
         // used in ReleaseTripleBuffer and the tree, data and index buffer releases.
-        ulong num = (ulong)(*(long*)self);
-        if (num != 0L)
+        ulong pointer = (ulong)(*(long*)self);
+        if (pointer != 0L)
         {
-            dvw((std.bu*)num);
+            dvw((std.bu*)pointer);
         }
     }
 
@@ -732,17 +726,16 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 24L);
-        std.bt* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.bt*)dki(num)) : ((std.bt*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 24L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.bt*)dki(byteCount)) : ((std.bt*)@new(byteCount)));
     }
 
     internal unsafe static void ReleaseTripleBuffer(std.mk* self)
     {
-        ulong num = (ulong)(*(long*)self);
-        if (num != 0L)
+        ulong pointer = (ulong)(*(long*)self);
+        if (pointer != 0L)
         {
-            dwh((std.bt*)num);
+            dwh((std.bt*)pointer);
         }
     }
 
@@ -758,9 +751,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 8L);
-        opencascade.bo* result = ((num == 0L) ? null : ((num >= 4096) ? ((opencascade.bo*)dki(num)) : ((opencascade.bo*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 8L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((opencascade.bo*)dki(byteCount)) : ((opencascade.bo*)@new(byteCount)));
     }
 
     internal unsafe static void ReleaseSequenceNode(opencascade.mm* self)
@@ -835,28 +827,28 @@ internal partial class Module1
 
     internal unsafe static void ReleaseTreeBuffer(std.pi* self)
     {
-        ulong num = (ulong)(*(long*)self);
-        if (num != 0L)
+        ulong pointer = (ulong)(*(long*)self);
+        if (pointer != 0L)
         {
-            eat((std.nx*)num);
+            eat((std.nx*)pointer);
         }
     }
 
     internal unsafe static void ReleaseDataBuffer(std.pj* self)
     {
-        ulong num = (ulong)(*(long*)self);
-        if (num != 0L)
+        ulong pointer = (ulong)(*(long*)self);
+        if (pointer != 0L)
         {
-            eav((std.op*)num);
+            eav((std.op*)pointer);
         }
     }
 
     internal unsafe static void ReleaseIndexBuffer(std.pk* self)
     {
-        ulong num = (ulong)(*(long*)self);
-        if (num != 0L)
+        ulong pointer = (ulong)(*(long*)self);
+        if (pointer != 0L)
         {
-            eaw((std.oo*)num);
+            eaw((std.oo*)pointer);
         }
     }
 
@@ -876,9 +868,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 16L);
-        std.ow* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.ow*)dki(num)) : ((std.ow*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 16L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.ow*)dki(byteCount)) : ((std.ow*)@new(byteCount)));
     }
 
     internal unsafe static ulong GetMaxBlockCount(std.op* self)
@@ -899,9 +890,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 16L);
-        std.oz* result = ((num == 0L) ? null : ((num >= 4096) ? ((std.oz*)dki(num)) : ((std.oz*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 16L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((std.oz*)dki(byteCount)) : ((std.oz*)@new(byteCount)));
     }
 
     internal unsafe static double* AllocateDoubleArray(std.ov* self, ulong _Count)
@@ -912,9 +902,8 @@ internal partial class Module1
         {
             dgi();
         }
-        ulong num = (ulong)((long)_Count * 8L);
-        double* result = ((num == 0L) ? null : ((num >= 4096) ? ((double*)dki(num)) : ((double*)@new(num))));
-        return result;
+        ulong byteCount = (ulong)((long)_Count * 8L);
+        return (byteCount == 0L) ? null : ((byteCount >= 4096) ? ((double*)dki(byteCount)) : ((double*)@new(byteCount)));
     }
 
     internal unsafe static void ReleaseAnchor(opencascade.lk* self)
@@ -1108,8 +1097,7 @@ internal partial class Module1
     {
         // Returns _Left on a tie, so with equal values the first argument wins. Example: *_Left =
         // 4, *_Right = 9 gives _Right.
-        int* result = ((*_Left >= *_Right) ? _Left : _Right);
-        return result;
+        return (*_Left >= *_Right) ? _Left : _Right;
     }
 
     internal unsafe static std.ox* InitializeFromRange(std.ox* self, double* first, int* second)
@@ -1296,11 +1284,10 @@ internal partial class Module1
 
     internal unsafe static TColStd_HArray1OfReal* GetRealArrayBound(opencascade.hi* self)
     {
-        ulong num = (ulong)(*(TColStd_HArray1OfReal**)self);
+        ulong pointer = (ulong)(*(TColStd_HArray1OfReal**)self);
         // A null stored pointer maps to null rather than to an address 40 bytes below zero. A
         // non-null pointer is moved back 40 bytes, so a stored 0x1040 yields 0x1018.
-        ulong result = ((num == 0L) ? 0 : (num - 40));
-        return (TColStd_HArray1OfReal*)result;
+        return (TColStd_HArray1OfReal*)((pointer == 0L) ? 0 : (pointer - 40));
     }
 
     internal unsafe static void ReleaseBoundary(opencascade.bv* self)
